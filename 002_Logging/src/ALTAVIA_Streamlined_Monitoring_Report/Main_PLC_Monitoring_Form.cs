@@ -4,13 +4,9 @@ using Syncfusion.WinForms.DataGrid;
 using Syncfusion.WinForms.DataGrid.Events;
 
 //S7.Net Library
-using S7.Net;
-using JalbeTra.Utilities;
 
 using JalbeTra.MainForm;
-using JalbeTra.DBConnector;
 using System.Net.Sockets;
-using JalbeTra.OPCServer;
 
 namespace JalbeTra.MainForm
 {

@@ -18,13 +18,8 @@ using System.Reflection;
 using System.Data.SqlClient;
 using System.ServiceModel;
 using JalbeTra.MainForm.Report;
-using Syncfusion.GridExcelConverter;
-using Syncfusion.GridExcelConverter.WindowsForms;
-using Syncfusion.WinForms.DataGrid.Interactivity;
 using Syncfusion.WinForms.DataGrid;
 using Syncfusion.WinForms.DataGrid.Enums;
-using Z.BulkOperations;
-using Syncfusion.WinForms.Controls;
 
 
 namespace JalbeTra.MainForm

@@ -9,7 +9,6 @@ using System.Data;
 using System.IO;
 using System.Threading;
 using BririVex;
-using Syncfusion.WinForms.Controls.Styles;
 using Syncfusion.WinForms.DataGrid;
 using Syncfusion.Data;
 using JalbeTra;

@@ -28,7 +28,7 @@ namespace Dataweb.NShape.Designer
         public frmStartup()
         {
             InitializeComponent();
-            SetFullControlPermissionsToEveryone(Application.StartupPath); //To allow writing to the database (including backups) by all users
+            try { SetFullControlPermissionsToEveryone(Application.StartupPath); } catch (PlatformNotSupportedException) { } //To allow writing to the database (including backups) by all users
 
             //Load Splash Screen
             splashscreen = new ALTAVIALicense.Splash_Screen("System Startup Screen");

@@ -17,7 +17,6 @@ using Microsoft.SqlServer.Management.Smo;
 using JalbeTra.MainForm.ALTAVIAWebService;
 using System.Diagnostics.Eventing.Reader;
 using Syncfusion.WinForms.DataGrid.Enums;
-using JalbeTra.Data;
 
 namespace JalbeTra.MainForm
 {

@@ -1,0 +1,37 @@
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Dataweb.NShape.Designer;
+using Xunit;
+
+public class StartupTests
+{
+    static T Field<T>(object form, string name)
+    {
+        return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+    }
+
+    [Fact]
+    public void LauncherStartsAsProgramDoesAndReadsConfigFile()
+    {
+        File.WriteAllLines(Path.Combine(Application.StartupPath, "ConfigFile.txt"),
+            new[] { "/plant/Plant.nspj", "False", "RemoteServer", "scada-host", "", "", "" });
+        string title = null, project = null, address = null;
+        bool remote = false;
+        using (Ui.When<frmStartup>(f =>
+        {
+            title = f.Text;
+            project = Field<TextBox>(f, "txtSelectedProject").Text;
+            address = Field<TextBox>(f, "txtRemoteServerAddress").Text;
+            remote = Field<RadioButton>(f, "rdRemoteServer").Checked;
+            f.Close();
+        }))
+        {
+            typeof(frmStartup).Assembly.EntryPoint.Invoke(null, null);
+        }
+        Assert.Equal("ALTAVIA SCADA System Startup", title);
+        Assert.Equal("/plant/Plant.nspj", project);
+        Assert.Equal("scada-host", address);
+        Assert.True(remote);
+    }
+}
