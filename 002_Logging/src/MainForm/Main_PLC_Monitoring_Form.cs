@@ -20,6 +20,7 @@ using System.ServiceModel;
 using JalbeTra.MainForm.Report;
 using Syncfusion.WinForms.DataGrid;
 using Syncfusion.WinForms.DataGrid.Enums;
+using DataRow = System.Data.DataRow;
 
 
 namespace JalbeTra.MainForm
@@ -93,7 +94,7 @@ namespace JalbeTra.MainForm
 
                                         try
                                         {
-                                            rtval = s7plc.Read(Def.TagAddress);
+                                            rtval = s7plc.Read(Def.TagAddress.Split(',')[0]);
                                         }
                                         catch (Exception ex)
                                         {
@@ -535,6 +536,7 @@ namespace JalbeTra.MainForm
             if (rtval != "")
             {
                 tgthread.InsertHistory(Def.Id, rtval, isforcesync);
+                Def.TagCurrentValue = rtval.ToString();
 
                 try
                 {
@@ -990,6 +992,24 @@ namespace JalbeTra.MainForm
             val = valrezz;
 
             return val;
+        }
+
+        public string getTagValueRemote(string TagName, bool withUnit)
+        {
+            TagDefinition Def = new TagController().getTagDefinition_ByTagName(TagName);
+            if (withUnit)
+                return Def.TagCurrentValue + " " + Def.TagUnit;
+            return Def.TagCurrentValue;
+        }
+
+        public string getTagValueHistoricalRemote(string TagName, DateTime from, DateTime to)
+        {
+            TagController tgremote = new TagController();
+            TagDefinition Def = tgremote.getTagDefinition_ByTagName(TagName);
+            TagHistory last = tgremote.getTagHistory_StartDate_EndDate(Def.Id, from, to).LastOrDefault();
+            if (last == null)
+                return "NO VAL";
+            return last.Value;
         }
 
 

@@ -534,6 +534,7 @@ namespace Dataweb.NShape.Designer
             {
                 lblCurrentUser.Text = "N/A";
                 lblRole.Text = "N/A";
+                SCADAConnector.UserRole = "";
             }
             else
             {
@@ -621,6 +622,7 @@ namespace Dataweb.NShape.Designer
             {
                 lblCurrentUser.Text = "N/A";
                 lblRole.Text = "N/A";
+                SCADAConnector.UserRole = "";
                 timer2.Enabled = false;
             }
         }

@@ -798,5 +798,20 @@ namespace JalbeTra.MainForm
         {
             RefreshForm();
         }
+        /// <summary>
+        /// Sign in to the cloud with the current cloud credentials
+        /// </summary>
+        /// <returns>true when the cloud accepts them</returns>
+        public bool AuthenticateCloudUser()
+        {
+            return ALTAVIAService.AuthenticateGuest(webuser_username, webuser_password);
+        }
+        /// <summary>
+        /// Last update of the site's project file in the cloud
+        /// </summary>
+        public DateTime getProjectSiteLastUpdateCloud()
+        {
+            return (DateTime)ALTAVIAService.SCADA_getSiteDefinition_ByID(SiteID).SITE_PROJECT_FILE_LAST_UPDATED;
+        }
     }
 }

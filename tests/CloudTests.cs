@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dataweb.NShape.Designer;
+using JalbeTra.MainForm;
+using Xunit;
+
+public class CloudTests : IDisposable
+{
+    readonly string dir = Path.Combine(Path.GetTempPath(), "altavia-cloud-" + Guid.NewGuid().ToString("N"));
+
+    /// <summary>
+    /// A cloud folder holding site 7 with its project file (updated 2024-05-01) and the guest alice / secret.
+    /// </summary>
+    public CloudTests()
+    {
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "guests.txt"), "alice secret\n");
+        File.WriteAllText(Path.Combine(dir, "Plant.nspj"), "<project/>");
+        File.WriteAllText(Path.Combine(dir, "sites.xml"),
+            "<ArrayOfSCADA_SITE_DEFINITION xmlns=\"http://tempuri.org/\"><SCADA_SITE_DEFINITION><ID>7</ID><SITE_NAME>Plant</SITE_NAME>" +
+            "<SITE_PROJECT_FILE_NAME>Plant.nspj</SITE_PROJECT_FILE_NAME><SITE_PROJECT_FILE_LAST_UPDATED>2024-05-01T10:00:00</SITE_PROJECT_FILE_LAST_UPDATED>" +
+            "</SCADA_SITE_DEFINITION></ArrayOfSCADA_SITE_DEFINITION>");
+        Environment.SetEnvironmentVariable("ALTAVIA_CLOUD_DIR", dir);
+        Main_PLC_Monitoring_Form._ALTAVIAService = null;
+    }
+
+    public void Dispose()
+    {
+        Main_PLC_Monitoring_Form._ALTAVIAService = null;
+        Environment.SetEnvironmentVariable("ALTAVIA_CLOUD_DIR", null);
+        Directory.Delete(dir, true);
+    }
+
+    static object Call(object target, string name, params object[] args)
+    {
+        return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+    }
+
+    static T Field<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+    }
+
+    [Fact]
+    public void ImmediateSendingPushesValueAndAlarmsToCloud()
+    {
+        Db.Fresh();
+        var tg = new TagController();
+        tg.updateCloudSecurity("alice", "secret", 7, "");
+        Main_PLC_Monitoring_Form server;
+        using (Ui.Answer("Yes"))
+        {
+            server = new Main_PLC_Monitoring_Form();
+        }
+        using (server)
+        {
+            server.DisablePolling();
+            int plcId = tg.InsertPLCDefintion(DateTime.Now, "localhost", "Boiler", "LOCAL");
+            tg.InsertTagDefintion(DateTime.Now, plcId, "Temp", "C", "80", "REAL", true, "0", "0", "50", "0", "0", "100", true);
+            PLCDefinition plc = tg.getPLCList().Single();
+            TagDefinition def = tg.getTagDefinition(plc.Id).Single();
+            Field<CheckBox>(server, "chkImmediateSendingToCloud").Checked = true;
+            var cloud = server.ALTAVIAService;
+
+            Call(server, "executedataadd", false, "80", tg, def, plc);
+            Assert.Equal("80", cloud.SCADA_getTagDefinitions_BySiteID(7).Single().TAG_VALUE);
+            Call(server, "timer4_Tick", null, EventArgs.Empty);
+            Assert.True(Ui.Pump(() => cloud.SCADA_getActiveAlarms_BySiteID(7).Length == 1 && !Field<bool>(server, "alarmcloudbusy")));
+            Assert.Equal("Tag: Temp, Value: 80.00, Alarm H: 50", cloud.SCADA_getActiveAlarms_BySiteID(7)[0].Alarm_Text);
+
+            Call(server, "executedataadd", false, "20", tg, def, plc);
+            Call(server, "timer4_Tick", null, EventArgs.Empty);
+            Assert.True(Ui.Pump(() => cloud.SCADA_getActiveAlarms_BySiteID(7).Length == 0));
+        }
+    }
+
+    [Fact]
+    public void WrongCloudCredentialsAreRefused()
+    {
+        using (var server = new Main_PLC_Monitoring_Form(2) { webuser_username = "alice", webuser_password = "secret", SiteID = 7 })
+        {
+            Assert.True(server.AuthenticateCloudUser());
+            server.webuser_password = "guess";
+            Assert.False(server.AuthenticateCloudUser());
+            Assert.ThrowsAny<Exception>(() => server.getProjectSiteLastUpdateCloud());
+        }
+    }
+
+    [Fact]
+    public void LauncherOffersNewerCloudProject()
+    {
+        string local = Path.Combine(dir, "Local.nspj");
+        File.WriteAllText(local, "<project/>");
+        File.SetLastWriteTime(local, new DateTime(2024, 4, 30));
+        File.WriteAllLines(Path.Combine(Application.StartupPath, "ConfigFile.txt"),
+            new[] { local, "False", "CloudServer", "", "alice", "secret", "7" });
+        Ui.Seen.Clear();
+        using (Ui.Answer("No"))
+        using (Ui.When<frmStartup>(f =>
+        {
+            Ui.Pump(() => Ui.Seen.Any(s => s.Contains("newer")));
+            f.Close();
+        }))
+        {
+            typeof(frmStartup).Assembly.EntryPoint.Invoke(null, null);
+        }
+        File.Delete(Path.Combine(Application.StartupPath, "ConfigFile.txt"));
+        Assert.Contains("Project available in cloud is newer than current project, it is recommended you update it", Ui.Seen);
+    }
+}

@@ -1,0 +1,237 @@
+// The server's polling of devices: one pass of refreshdata per connection type, scaling, logging and alarms.
+// Trial mode allows one tag at a time: each test defines one PLC with one tag.
+using System;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using JalbeTra.MainForm;
+using Xunit;
+
+public class PollingTests
+{
+    /// <summary>A fresh database and the server window, the trial question answered with Yes, polling by timer off.</summary>
+    static Main_PLC_Monitoring_Form Server()
+    {
+        Db.Fresh();
+        Main_PLC_Monitoring_Form form;
+        using (Ui.Answer("Yes"))
+        {
+            form = new Main_PLC_Monitoring_Form();
+        }
+        form.DisablePolling();
+        form.Show();
+        return form;
+    }
+
+    static int AddTag(string plcAddress, string connection, string name, string address, string type,
+        bool logging = true, string high = "0")
+    {
+        TagController tg = new TagController();
+        int plc = tg.InsertPLCDefintion(DateTime.Now, plcAddress, "Device", connection);
+        return tg.InsertTagDefintion(DateTime.Now, plc, name, "m", address, type, high != "0", "0", "0", high, "0", "0", "100", logging);
+    }
+
+    /// <summary>One pass of the server's polling, waited for until it reports "Completed".</summary>
+    static void Poll(Main_PLC_Monitoring_Form form)
+    {
+        FieldInfo busy = typeof(Main_PLC_Monitoring_Form).GetField("busy", BindingFlags.Static | BindingFlags.NonPublic);
+        bool completed = false;
+        Main_PLC_Monitoring_Form.ReadEventHandler handler = status => completed = status == "Completed";
+        form.ReadEvent += handler;
+        form.refreshdata();
+        Assert.True(Ui.Pump(() => completed && !(bool)busy.GetValue(null), 30000), "no completed pass");
+        form.ReadEvent -= handler;
+    }
+
+    static string Value(string tag)
+    {
+        return new TagController().getTagDefinition_ByTagName(tag).TagCurrentValue;
+    }
+
+    static string[] History(int tagId)
+    {
+        return new TagController().getTagHistory(tagId).Select(h => h.Value).ToArray();
+    }
+
+    static S7.PlcStandIn StartPlc(string address, string value)
+    {
+        S7.PlcStandIn plc = new S7.PlcStandIn();
+        plc.Values[address] = value;
+        plc.Start(0);
+        Environment.SetEnvironmentVariable("S7_PORT", plc.Port.ToString());
+        return plc;
+    }
+
+    [Fact]
+    public void ProfinetTagReadsStandInPlcScaledIntoTagAndHistory()
+    {
+        S7.PlcStandIn plc = StartPlc("DB1.DBW2", "42");
+        Main_PLC_Monitoring_Form form = Server();
+        try
+        {
+            int id = AddTag("localhost", "PROFINET", "Pressure", "DB1.DBW2,0.5", "INT");
+            Poll(form);
+            Assert.Equal("21", Value("Pressure"));
+            Assert.Equal(new[] { "21" }, History(id));
+            FieldInfo status = typeof(Main_PLC_Monitoring_Form).GetField("toolStripStatusLabel1", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.StartsWith("Last Update: ", ((ToolStripStatusLabel)status.GetValue(form)).Text);
+        }
+        finally
+        {
+            form.Close();
+            plc.Stop();
+        }
+    }
+
+    [Fact]
+    public void UnreachablePlcAndWrongAddressLeaveNoReading()
+    {
+        S7.PlcStandIn plc = StartPlc("DB1.DBW2", "42");
+        plc.Stop();
+        Main_PLC_Monitoring_Form form = Server();
+        try
+        {
+            int id = AddTag("localhost", "PROFINET", "Pressure", "DB1.DBW2", "INT");
+            Poll(form);
+            Assert.Null(Value("Pressure"));
+
+            plc = StartPlc("DB1.DBW2", "42");
+            TagController tg = new TagController();
+            tg.getTagDefinition_ByID(id).TagAddress = "DB1.DBQ2";
+            tg.Update();
+            Poll(form);
+            Assert.Null(Value("Pressure"));
+            Assert.Empty(History(id));
+        }
+        finally
+        {
+            form.Close();
+            plc.Stop();
+        }
+    }
+
+    [Fact]
+    public void ModbusIntReadsOneRegisterAndLongJoinsTwo()
+    {
+        using (new ModbusTestServer(42, 0x2345, 0x0001))
+        {
+            Main_PLC_Monitoring_Form form = Server();
+            try
+            {
+                int id = AddTag("localhost", "MODBUS", "Flow", "1:0", "INT");
+                Poll(form);
+                Assert.Equal("42", Value("Flow"));
+
+                TagController tg = new TagController();
+                TagDefinition tag = tg.getTagDefinition_ByID(id);
+                tag.TagAddress = "1:1";
+                tag.TagType = "LONG";
+                tg.Update();
+                Poll(form);
+                Assert.Equal("74565", Value("Flow"));
+                Assert.Equal(new[] { "42", "74565" }, History(id));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+
+    [Fact]
+    public void SnmpTagReadsSysNameFromAgent()
+    {
+        Main_PLC_Monitoring_Form form = Server();
+        try
+        {
+            AddTag("public:localhost:V2", "SNMP", "Name", "1.3.6.1.2.1.1.5.0", "TEXT");
+            Poll(form);
+            Assert.Equal(Dns.GetHostName(), Value("Name"));
+        }
+        finally
+        {
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void PingTagWithoutLoggingSetsValueButNoHistory()
+    {
+        Main_PLC_Monitoring_Form form = Server();
+        try
+        {
+            int id = AddTag("localhost", "PING", "Host", "localhost", "BIT", false);
+            Poll(form);
+            Assert.Equal("True", Value("Host"));
+            Assert.Empty(History(id));
+        }
+        finally
+        {
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void SqlTagReadsQueryTextFromNamedDatabase()
+    {
+        Main_PLC_Monitoring_Form form = Server();
+        try
+        {
+            AddTag("localhost:TSS:NA:NA", "SQL", "Query", "select \"PLCNAME\" from \"PLCDefinition\"", "TEXT");
+            Poll(form);
+            Assert.Equal("Device", Value("Query"));
+        }
+        finally
+        {
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void LocalTagComputesExpressionFromCurrentAndYesterdaysValue()
+    {
+        Main_PLC_Monitoring_Form form = Server();
+        try
+        {
+            int id = AddTag("localhost", "LOCAL", "Level", "{Level}+HIST_YESTERDAY{Level}", "REAL");
+            TagController tg = new TagController();
+            tg.InsertHistory_Old(id, "3", DateTime.Now.AddDays(-1).Date.AddHours(12));
+            tg.getTagDefinition_ByID(id).TagCurrentValue = "5";
+            tg.Update();
+            Poll(form);
+            Assert.Equal("8", Value("Level"));
+            Assert.Equal("8 m", form.getTagValueRemote("Level", true));
+        }
+        finally
+        {
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void NumberOverHighLimitRaisesAlarmAndBackUnderSetsItOut()
+    {
+        S7.PlcStandIn plc = StartPlc("DB1.DBW2", "60");
+        Main_PLC_Monitoring_Form form = Server();
+        try
+        {
+            AddTag("localhost", "PROFINET", "Pressure", "DB1.DBW2", "INT", true, "50");
+            Poll(form);
+            TagAlarm alarm = new TagController().getTagAlarmsAll().Single();
+            Assert.Equal("IN:AH", alarm.Status);
+            Assert.Contains("Value: 60.00", alarm.AlarmText);
+
+            plc.Values["DB1.DBW2"] = "40";
+            Poll(form);
+            alarm = new TagController().getTagAlarmsAll().Single();
+            Assert.Equal("OUT", alarm.Status);
+            Assert.NotNull(alarm.OutTime);
+        }
+        finally
+        {
+            form.Close();
+            plc.Stop();
+        }
+    }
+}
