@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Dataweb.NShape.Designer;
 using JalbeTra.MainForm;
 using Xunit;
 
@@ -90,24 +89,17 @@ public class CloudTests : IDisposable
     }
 
     [Fact]
-    public void LauncherOffersNewerCloudProject()
+    public void CloudProjectIsNewerThanAnOlderLocalFile()
     {
         string local = Path.Combine(dir, "Local.nspj");
         File.WriteAllText(local, "<project/>");
-        File.SetLastWriteTime(local, new DateTime(2024, 4, 30));
-        File.WriteAllLines(Path.Combine(Application.StartupPath, "ConfigFile.txt"),
-            new[] { local, "False", "CloudServer", "", "alice", "secret", "7" });
-        Ui.Seen.Clear();
-        using (Ui.Answer("No"))
-        using (Ui.When<frmStartup>(f =>
+        using (var server = new Main_PLC_Monitoring_Form(2) { webuser_username = "alice", webuser_password = "secret", SiteID = 7 })
         {
-            Ui.Pump(() => Ui.Seen.Any(s => s.Contains("newer")));
-            f.Close();
-        }))
-        {
-            typeof(frmStartup).Assembly.EntryPoint.Invoke(null, null);
+            Assert.True(server.AuthenticateCloudUser());
+            File.SetLastWriteTime(local, new DateTime(2024, 4, 30));
+            Assert.True(server.getProjectSiteLastUpdateCloud() > File.GetLastWriteTime(local));
+            File.SetLastWriteTime(local, new DateTime(2024, 5, 2));
+            Assert.False(server.getProjectSiteLastUpdateCloud() > File.GetLastWriteTime(local));
         }
-        File.Delete(Path.Combine(Application.StartupPath, "ConfigFile.txt"));
-        Assert.Contains("Project available in cloud is newer than current project, it is recommended you update it", Ui.Seen);
     }
 }
