@@ -206,6 +206,17 @@ namespace BririVex
             tempserverform.webuser_username = user;
             tempserverform.webuser_password = password;
             tempserverform.SiteID = int.Parse(siteId);
+            try
+            {
+                // kept in the database, where the server reads them at its start (made by the server's first start)
+                TagController tc = new TagController();
+                CloudInfo info = tc.getCloudSecurity();
+                tc.updateCloudSecurity(user, password, tempserverform.SiteID, info == null ? "" : info.WritePassword);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
         }
 
         /// <summary>

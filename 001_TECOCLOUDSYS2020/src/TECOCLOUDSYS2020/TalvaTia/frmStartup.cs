@@ -540,6 +540,7 @@ namespace Dataweb.NShape.Designer
                             SCADAConnector.SetCloudInformation(CloudUsername, CloudPassword, CloudSiteID);
                         }
                     }
+                    writeConfig();
 
                 }
             }
