@@ -102,4 +102,17 @@ public class CloudTests : IDisposable
             Assert.False(server.getProjectSiteLastUpdateCloud() > File.GetLastWriteTime(local));
         }
     }
+
+    [Fact]
+    public void GetProjectStoresTheSiteProjectFileNextToTheProgram()
+    {
+        var connector = new BririVex.SCADAConnector("Cloud");
+        connector.PrepareUpdateCloudInformation();
+        BririVex.SCADAConnector.tempserverform.webuser_username = "alice";
+        BririVex.SCADAConnector.tempserverform.webuser_password = "secret";
+        BririVex.SCADAConnector.tempserverform.SiteID = 7;
+        string path = connector.ObtainCloudProjectFile();
+        Assert.Equal(Path.Combine(Application.StartupPath, "Plant.nspj"), path);
+        Assert.Equal("<project/>", File.ReadAllText(path));
+    }
 }

@@ -202,6 +202,8 @@ public class PollingTests
             Poll(form);
             Assert.Equal("8", Value("Level"));
             Assert.Equal("8 m", form.getTagValueRemote("Level", true));
+            Assert.Equal("8.5", form.ParseMathExpression("3.5*2+(4-1)/2"));
+            Assert.Equal("NO VAL*2", form.ParseMathExpression("NO VAL*2"));
         }
         finally
         {
