@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JalbeTra.MainForm;
 using Xunit;
@@ -33,16 +32,6 @@ public class CloudTests : IDisposable
         Directory.Delete(dir, true);
     }
 
-    static object Call(object target, string name, params object[] args)
-    {
-        return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-    }
-
-    static T Field<T>(object target, string name)
-    {
-        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-    }
-
     [Fact]
     public void ImmediateSendingPushesValueAndAlarmsToCloud()
     {
@@ -61,17 +50,17 @@ public class CloudTests : IDisposable
             tg.InsertTagDefintion(DateTime.Now, plcId, "Temp", "C", "80", "REAL", true, "0", "0", "50", "0", "0", "100", true);
             PLCDefinition plc = tg.getPLCList().Single();
             TagDefinition def = tg.getTagDefinition(plc.Id).Single();
-            Field<CheckBox>(server, "chkImmediateSendingToCloud").Checked = true;
+            Ui.Field<CheckBox>(server, "chkImmediateSendingToCloud").Checked = true;
             var cloud = server.ALTAVIAService;
 
-            Call(server, "executedataadd", false, "80", tg, def, plc);
+            Ui.Call(server, "executedataadd", false, "80", tg, def, plc);
             Assert.Equal("80", cloud.SCADA_getTagDefinitions_BySiteID(7).Single().TAG_VALUE);
-            Call(server, "timer4_Tick", null, EventArgs.Empty);
-            Assert.True(Ui.Pump(() => cloud.SCADA_getActiveAlarms_BySiteID(7).Length == 1 && !Field<bool>(server, "alarmcloudbusy")));
+            Ui.Call(server, "timer4_Tick", null, EventArgs.Empty);
+            Assert.True(Ui.Pump(() => cloud.SCADA_getActiveAlarms_BySiteID(7).Length == 1 && !Ui.Field<bool>(server, "alarmcloudbusy")));
             Assert.Equal("Tag: Temp, Value: 80.00, Alarm H: 50", cloud.SCADA_getActiveAlarms_BySiteID(7)[0].Alarm_Text);
 
-            Call(server, "executedataadd", false, "20", tg, def, plc);
-            Call(server, "timer4_Tick", null, EventArgs.Empty);
+            Ui.Call(server, "executedataadd", false, "20", tg, def, plc);
+            Ui.Call(server, "timer4_Tick", null, EventArgs.Empty);
             Assert.True(Ui.Pump(() => cloud.SCADA_getActiveAlarms_BySiteID(7).Length == 0));
         }
     }

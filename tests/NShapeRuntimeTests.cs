@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Dataweb.NShape.Advanced;
 using Dataweb.NShape.Designer;
 using Dataweb.NShape.WinFormsUI;
@@ -8,11 +7,6 @@ using Xunit;
 
 public class NShapeRuntimeTests
 {
-    static T Field<T>(object form, string name)
-    {
-        return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-    }
-
     [Fact]
     public void RuntimeOpensExampleProjectAndShowsItsFirstDiagram()
     {
@@ -28,7 +22,7 @@ public class NShapeRuntimeTests
                 runtime.Show();
                 runtime.LoadRuntime(false);
 
-                Display display = Field<Display>(runtime, "display1");
+                Display display = Ui.Field<Display>(runtime, "display1");
                 Assert.Equal("Overview", display.Diagram.Name);
                 Assert.Contains(display.Diagram.Shapes.OfType<RectangleBase>(), s => s.Text_Scada_Tag_Text == "@TankLevel");
                 Assert.Contains(display.Diagram.Shapes.OfType<RectangleBase>(), s => s.Text_Scada_Tag_Command_Type == RectangleBase.CommandType.ChangeDiagram && s.Text_Scada_Tag_Command == "Tank");
@@ -38,7 +32,7 @@ public class NShapeRuntimeTests
                 // stop the reads, let one under way finish, then close as the launcher does
                 connector.cleanup();
                 Ui.Pump(() => false, 300);
-                Ui.Pump(() => !Field<bool>(runtime, "busy2"), 10000);
+                Ui.Pump(() => !Ui.Field<bool>(runtime, "busy2"), 10000);
                 runtime.Close();
                 runtime.Dispose();
             }

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BririVex;
 using Dataweb.NShape.Advanced;
@@ -85,27 +84,23 @@ public class RuntimeTests : IDisposable
 
     void Close(frmRuntime runtime)
     {
-        Ui.Pump(() => !Field<bool>(runtime, "busy2"), 10000);
+        Ui.Pump(() => !Ui.Field<bool>(runtime, "busy2"), 10000);
         runtime.Close();
         runtime.Dispose();
         runtimes.Remove(runtime);
     }
 
-    static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+    static string Label(frmRuntime runtime, string name) => Ui.Field<ToolStripStatusLabel>(runtime, name).Text;
 
-    static void Call(object form, string name, params object[] args) => form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-
-    static string Label(frmRuntime runtime, string name) => Field<ToolStripStatusLabel>(runtime, name).Text;
-
-    static void Menu(frmRuntime runtime, string item) => Field<ToolStripMenuItem>(runtime, item + "ToolStripMenuItem").PerformClick();
+    static void Menu(frmRuntime runtime, string item) => Ui.Field<ToolStripMenuItem>(runtime, item + "ToolStripMenuItem").PerformClick();
 
     static RectangleBase Shape(Display display, string textOrTag) =>
         display.Diagram.Shapes.OfType<RectangleBase>().First(s => s.Text == textOrTag || s.Text_Scada_Tag_Text == textOrTag);
 
     static void DoubleClick(frmRuntime runtime, string text)
     {
-        Display display = Field<Display>(runtime, "display1");
-        Call(runtime, "display1_ShapeDoubleClick", display, new DiagramPresenterShapeClickEventArgs(Shape(display, text)));
+        Display display = Ui.Field<Display>(runtime, "display1");
+        Ui.Call(runtime, "display1_ShapeDoubleClick", display, new DiagramPresenterShapeClickEventArgs(Shape(display, text)));
     }
 
     static Timer Password(string password) =>
@@ -115,14 +110,14 @@ public class RuntimeTests : IDisposable
     static void SignIn(frmRuntime runtime, string password)
     {
         using (Password(password))
-            Field<ToolStripStatusLabel>(runtime, "lblCurrentUser").PerformClick();
+            Ui.Field<ToolStripStatusLabel>(runtime, "lblCurrentUser").PerformClick();
     }
 
     [Fact]
     public void ShowsLiveValuesAndLastUpdate()
     {
         frmRuntime runtime = Open();
-        Display display = Field<Display>(runtime, "display1");
+        Display display = Ui.Field<Display>(runtime, "display1");
 
         Assert.True(Ui.Pump(() => Shape(display, "@Level").Text == "4.5 m" && Label(runtime, "lblLastUpdate") != "N/A"));
         Assert.Equal("Pump 1", Shape(display, "@P1").Text);
@@ -133,7 +128,7 @@ public class RuntimeTests : IDisposable
     public void OperatorChangesDiagramAndGoesBackUntilSignedOut()
     {
         frmRuntime runtime = Open();
-        Display display = Field<Display>(runtime, "display1");
+        Display display = Ui.Field<Display>(runtime, "display1");
         int seen = Ui.Seen.Count;
         DoubleClick(runtime, "Details");
         SignIn(runtime, "guess");
@@ -148,9 +143,9 @@ public class RuntimeTests : IDisposable
         Assert.Equal("Main", display.Diagram.Name);
 
         // signed out after 5 minutes, then refused again
-        Timer timer2 = Field<Timer>(runtime, "timer2");
+        Timer timer2 = Ui.Field<Timer>(runtime, "timer2");
         Assert.Equal(300000, timer2.Interval);
-        Call(runtime, "timer2_Tick", timer2, EventArgs.Empty);
+        Ui.Call(runtime, "timer2_Tick", timer2, EventArgs.Empty);
         Assert.Equal("N/A", Label(runtime, "lblRole"));
         DoubleClick(runtime, "Details");
         Assert.Equal("Main", display.Diagram.Name);
@@ -160,8 +155,8 @@ public class RuntimeTests : IDisposable
     public void PopupAndModularPopupShowTheirOwnValues()
     {
         frmRuntime runtime = Open();
-        CachedRepository repository = Field<CachedRepository>(runtime, "cachedRepository1");
-        List<frmRuntimePopUp> popups = Field<List<frmRuntimePopUp>>(runtime, "popuplist");
+        CachedRepository repository = Ui.Field<CachedRepository>(runtime, "cachedRepository1");
+        List<frmRuntimePopUp> popups = Ui.Field<List<frmRuntimePopUp>>(runtime, "popuplist");
         SignIn(runtime, "pw");
         DoubleClick(runtime, "Window");
         DoubleClick(runtime, "Pump 1");
@@ -175,7 +170,7 @@ public class RuntimeTests : IDisposable
         Assert.Equal("1200 rpm", speed.Text);
         // still so after a read of the whole runtime
         string update = Label(runtime, "lblLastUpdate");
-        Assert.True(Ui.Pump(() => Label(runtime, "lblLastUpdate") != update && !Field<bool>(runtime, "busy2")));
+        Assert.True(Ui.Pump(() => Label(runtime, "lblLastUpdate") != update && !Ui.Field<bool>(runtime, "busy2")));
         Assert.Equal("1200 rpm", speed.Text);
 
         foreach (frmRuntimePopUp popup in popups.ToList()) popup.Close();
@@ -201,15 +196,15 @@ public class RuntimeTests : IDisposable
     public void SignedInOperatorAcknowledgesAlarmInGrid()
     {
         frmRuntime runtime = Open();
-        SfDataGrid grid = Field<SfDataGrid>(runtime, "sfDataGrid_Alarms");
+        SfDataGrid grid = Ui.Field<SfDataGrid>(runtime, "sfDataGrid_Alarms");
         Assert.True(Ui.Pump(() => grid.DataSource is List<TagAlarm> && ((List<TagAlarm>)grid.DataSource).Count == 1));
         var click = new CellButtonClickEventArgs(new DataRow(((List<TagAlarm>)grid.DataSource)[0]));
         int seen = Ui.Seen.Count;
-        Call(runtime, "sfDataGrid_Alarms_CellButtonClick", grid, click);
+        Ui.Call(runtime, "sfDataGrid_Alarms_CellButtonClick", grid, click);
         Assert.Contains("User need to be authenticated!", Ui.Seen.Skip(seen));
 
         SignIn(runtime, "pw");
-        Call(runtime, "sfDataGrid_Alarms_CellButtonClick", grid, click);
+        Ui.Call(runtime, "sfDataGrid_Alarms_CellButtonClick", grid, click);
         Assert.True(Ui.Pump(() => ((List<TagAlarm>)grid.DataSource).Count == 0));
         Assert.Equal("op", new TagController().getAlarmbyID(alarmId).AckBy);
     }
@@ -218,7 +213,7 @@ public class RuntimeTests : IDisposable
     public void RotationSavedReadBackAtNextStartAndCycles()
     {
         frmRuntime first = Open();
-        Display display = Field<Display>(first, "display1");
+        Display display = Ui.Field<Display>(first, "display1");
         Menu(first, "addThisScreenToRotation");
         foreach (string screen in new[] { "Details", "Pump" })
         {
@@ -232,15 +227,15 @@ public class RuntimeTests : IDisposable
         Assert.Equal(new[] { "80", "Main", "Details" }, File.ReadAllLines(configFile));
 
         frmRuntime runtime = Open();
-        display = Field<Display>(runtime, "display1");
-        Timer rotationtimer = Field<Timer>(runtime, "rotationtimer");
+        display = Ui.Field<Display>(runtime, "display1");
+        Timer rotationtimer = Ui.Field<Timer>(runtime, "rotationtimer");
         display.LoadDiagram("Pump");
         Menu(runtime, "startRotation");
         Assert.True(rotationtimer.Enabled);
         Assert.Equal(80, display.ZoomLevel);
-        Call(runtime, "rotationtimer_Tick", rotationtimer, EventArgs.Empty);
+        Ui.Call(runtime, "rotationtimer_Tick", rotationtimer, EventArgs.Empty);
         Assert.Equal("Main", display.Diagram.Name);
-        Call(runtime, "rotationtimer_Tick", rotationtimer, EventArgs.Empty);
+        Ui.Call(runtime, "rotationtimer_Tick", rotationtimer, EventArgs.Empty);
         Assert.Equal("Details", display.Diagram.Name);
 
         // an active alarm pops up while the rotation runs; Ack asks the user to sign in, then acknowledges

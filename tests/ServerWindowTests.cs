@@ -24,11 +24,6 @@ public class ServerWindowTests
         return form;
     }
 
-    static T Field<T>(Main_PLC_Monitoring_Form form, string name)
-    {
-        return (T)typeof(Main_PLC_Monitoring_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-    }
-
     static DataGridView Cells(SfDataGrid grid)
     {
         return grid.Controls.OfType<DataGridView>().Single();
@@ -62,13 +57,13 @@ public class ServerWindowTests
 
         Assert.Contains("Running in trial mode all database will be cleared. Confirm to proceed or cancel to quit", Ui.Seen);
         Assert.Empty(new TagController().getPLCList());
-        Assert.Empty((List<PLCDefinition>)Field<SfDataGrid>(form, "sfDataGrid_PLCs").DataSource);
-        Timer trial = Field<Timer>(form, "timer2");
+        Assert.Empty((List<PLCDefinition>)Ui.Field<SfDataGrid>(form, "sfDataGrid_PLCs").DataSource);
+        Timer trial = Ui.Field<Timer>(form, "timer2");
         Assert.True(trial.Enabled);
         Assert.Equal(3600000, trial.Interval);
-        Assert.StartsWith("Running in trial basis only", Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
+        Assert.StartsWith("Running in trial basis only", Ui.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
 
-        Field<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+        Ui.Field<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
         Assert.True(form.IsDisposed);
     }
 
@@ -79,9 +74,9 @@ public class ServerWindowTests
         Main_PLC_Monitoring_Form form = Server();
         try
         {
-            SfDataGrid plcs = Field<SfDataGrid>(form, "sfDataGrid_PLCs");
-            SfDataGrid tags = Field<SfDataGrid>(form, "sfDataGrid_TagDefinition");
-            Field<Button>(form, "btnEnableWriteMode").PerformClick();
+            SfDataGrid plcs = Ui.Field<SfDataGrid>(form, "sfDataGrid_PLCs");
+            SfDataGrid tags = Ui.Field<SfDataGrid>(form, "sfDataGrid_TagDefinition");
+            Ui.Field<Button>(form, "btnEnableWriteMode").PerformClick();
 
             AddRow(plcs);
             Type(plcs, "PLCNAME", "Line");
@@ -91,7 +86,7 @@ public class ServerWindowTests
             Type(tags, "TagAddress", "1+1");
             Type(tags, "TagType", "REAL");
             Type(tags, "EnableLogging", "True");
-            Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").PerformClick();
+            Ui.Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").PerformClick();
 
             PLCDefinition plc = new TagController().getPLCList().Single();
             Assert.Equal("Line", plc.PLCNAME);
@@ -100,8 +95,8 @@ public class ServerWindowTests
             Assert.True(tag.EnableLogging);
             Assert.True(tag.EntryDate.HasValue);
 
-            Field<Button>(form, "btnDisableWriteMode").PerformClick();
-            Field<ToolStripMenuItem>(form, "reloadDataToolStripMenuItem").PerformClick();
+            Ui.Field<Button>(form, "btnDisableWriteMode").PerformClick();
+            Ui.Field<ToolStripMenuItem>(form, "reloadDataToolStripMenuItem").PerformClick();
             Assert.Equal("Level", ((TagDefinition)tags.SelectedItem).TagName);
             Cells(tags).CurrentCell = Cells(tags).CurrentRow.Cells["TagName"];
             Assert.False(Cells(tags).BeginEdit(true));
@@ -121,9 +116,9 @@ public class ServerWindowTests
         {
             var tg = new TagController();
             int alarm = tg.addNewAlarm(1, "Tag: Temp, Alarm H", "IN:AH");
-            TabControl tabs = Field<TabControl>(form, "tabControl");
-            tabs.SelectedTab = Field<TabPage>(form, "tabPage4");
-            SfDataGrid alarms = Field<SfDataGrid>(form, "sfDataGrid_Alarms");
+            TabControl tabs = Ui.Field<TabControl>(form, "tabControl");
+            tabs.SelectedTab = Ui.Field<TabPage>(form, "tabPage4");
+            SfDataGrid alarms = Ui.Field<SfDataGrid>(form, "sfDataGrid_Alarms");
             Assert.Equal("Tag: Temp, Alarm H", ((List<TagAlarm>)alarms.DataSource).Single().AlarmText);
 
             // a click on the Ack button of the first row
@@ -156,7 +151,7 @@ public class ServerWindowTests
             tg.InsertHistory_Old(tag, "11.5", yesterday.AddDays(-2));
             tg.InsertHistory_Old(tag, "22.5", yesterday.AddHours(23));
             tg.InsertHistory_Old(tag, "33.5", DateTime.Now);
-            Field<ToolStripMenuItem>(form, "reloadDataToolStripMenuItem").PerformClick();
+            Ui.Field<ToolStripMenuItem>(form, "reloadDataToolStripMenuItem").PerformClick();
 
             string report = null;
             using (Ui.When<DatePickerForm>(d =>
@@ -171,7 +166,7 @@ public class ServerWindowTests
                 r.Close();
             }))
             {
-                Field<ToolStripMenuItem>(form, "generalTagReportToolStripMenuItem").PerformClick();
+                Ui.Field<ToolStripMenuItem>(form, "generalTagReportToolStripMenuItem").PerformClick();
             }
 
             Assert.Contains("Tag: Level", report);

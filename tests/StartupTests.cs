@@ -1,16 +1,10 @@
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Dataweb.NShape.Designer;
 using Xunit;
 
 public class StartupTests
 {
-    static T Field<T>(object form, string name)
-    {
-        return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-    }
-
     [Fact]
     public void LauncherStartsAsProgramDoesAndReadsConfigFile()
     {
@@ -21,9 +15,9 @@ public class StartupTests
         using (Ui.When<frmStartup>(f =>
         {
             title = f.Text;
-            project = Field<TextBox>(f, "txtSelectedProject").Text;
-            address = Field<TextBox>(f, "txtRemoteServerAddress").Text;
-            remote = Field<RadioButton>(f, "rdRemoteServer").Checked;
+            project = Ui.Field<TextBox>(f, "txtSelectedProject").Text;
+            address = Ui.Field<TextBox>(f, "txtRemoteServerAddress").Text;
+            remote = Ui.Field<RadioButton>(f, "rdRemoteServer").Checked;
             f.Close();
         }))
         {

@@ -63,4 +63,16 @@ static class Ui
         }
         return true;
     }
+
+    /// <summary>A private field of the program's object.</summary>
+    public static T Field<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+    }
+
+    /// <summary>Calls a private method of the program's object.</summary>
+    public static object Call(object target, string name, params object[] args)
+    {
+        return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+    }
 }
