@@ -15,7 +15,6 @@ namespace Syncfusion.WinForms.DataGrid
         readonly DataGridView grid = new DataGridView();
         readonly BindingSource binding = new BindingSource();
         readonly Button addNewRow = new Button();
-        object dataSource;
         bool allowEditing = true;
         Enums.RowPosition addNewRowPosition = Enums.RowPosition.None;
 
@@ -99,10 +98,9 @@ namespace Syncfusion.WinForms.DataGrid
         /// <summary>The list of items shown (a List&lt;T&gt;).</summary>
         public object DataSource
         {
-            get { return dataSource; }
+            get { return binding.DataSource; }
             set
             {
-                dataSource = value;
                 binding.DataSource = value;
                 grid.DataSource = null;
                 grid.DataSource = binding;
@@ -136,12 +134,12 @@ namespace Syncfusion.WinForms.DataGrid
 
         void ShowAddNewRow()
         {
-            addNewRow.Visible = allowEditing && addNewRowPosition != Enums.RowPosition.None && dataSource is IList;
+            addNewRow.Visible = allowEditing && addNewRowPosition != Enums.RowPosition.None && binding.DataSource is IList;
         }
 
         void addNewRow_Click(object sender, EventArgs e)
         {
-            IList list = (IList)dataSource;
+            IList list = (IList)binding.DataSource;
             object item = Activator.CreateInstance(ListBindingHelper.GetListItemType(list));
             if (AddNewRowInitiating != null)
                 AddNewRowInitiating(this, new AddNewRowInitiatingEventArgs(item));
