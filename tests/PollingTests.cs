@@ -74,8 +74,7 @@ public class PollingTests
             Poll(form);
             Assert.Equal("21", Value("Pressure"));
             Assert.Equal(new[] { "21" }, History(id));
-            FieldInfo status = typeof(Main_PLC_Monitoring_Form).GetField("toolStripStatusLabel1", BindingFlags.Instance | BindingFlags.NonPublic);
-            Assert.StartsWith("Last Update: ", ((ToolStripStatusLabel)status.GetValue(form)).Text);
+            Assert.StartsWith("Last Update: ", Ui.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
         }
         finally
         {

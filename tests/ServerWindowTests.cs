@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JalbeTra.MainForm;
 using JalbeTra.MainForm.Report;
@@ -123,8 +122,7 @@ public class ServerWindowTests
 
             // a click on the Ack button of the first row
             DataGridView cells = Cells(alarms);
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(cells, new object[] { new DataGridViewCellEventArgs(cells.Columns["Ack"].Index, 0) });
+            Ui.Call(cells, "OnCellClick", new DataGridViewCellEventArgs(cells.Columns["Ack"].Index, 0));
 
             Assert.True(Ui.Pump(() => ((List<TagAlarm>)alarms.DataSource).Count == 0));
             TagAlarm acked = new TagController().getAlarmbyID(alarm);
