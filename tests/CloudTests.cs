@@ -32,19 +32,23 @@ public class CloudTests : IDisposable
         Directory.Delete(dir, true);
     }
 
+    /// <summary>A fresh database whose cloud user is alice of site 7, and the server window, the trial question answered with Yes.</summary>
+    static Main_PLC_Monitoring_Form Server()
+    {
+        Db.Fresh();
+        new TagController().updateCloudSecurity("alice", "secret", 7, "");
+        using (Ui.Answer("Yes"))
+        {
+            return new Main_PLC_Monitoring_Form();
+        }
+    }
+
     [Fact]
     public void ImmediateSendingPushesValueAndAlarmsToCloud()
     {
-        Db.Fresh();
-        var tg = new TagController();
-        tg.updateCloudSecurity("alice", "secret", 7, "");
-        Main_PLC_Monitoring_Form server;
-        using (Ui.Answer("Yes"))
+        using (Main_PLC_Monitoring_Form server = Server())
         {
-            server = new Main_PLC_Monitoring_Form();
-        }
-        using (server)
-        {
+            var tg = new TagController();
             server.DisablePolling();
             int plcId = tg.InsertPLCDefintion(DateTime.Now, "localhost", "Boiler", "LOCAL");
             tg.InsertTagDefintion(DateTime.Now, plcId, "Temp", "C", "80", "REAL", true, "0", "0", "50", "0", "0", "100", true);
@@ -103,5 +107,29 @@ public class CloudTests : IDisposable
         string path = connector.ObtainCloudProjectFile();
         Assert.Equal(Path.Combine(Application.StartupPath, "Plant.nspj"), path);
         Assert.Equal("<project/>", File.ReadAllText(path));
+    }
+
+    [Fact]
+    public void SyncUsersToCloudReplacesTheSiteUsersAndReportsAFailure()
+    {
+        using (Main_PLC_Monitoring_Form server = Server())
+        using (Ui.Answer())
+        {
+            var tg = new TagController();
+            server.DisablePolling();
+            server.Show();
+            tg.db.SiteSecurities.Add(new SiteSecurity { Username = "op", Password = "pw", Role = "OPERATOR" });
+            tg.Update();
+            Ui.Seen.Clear();
+            Ui.Call(server, "button5_Click", null, EventArgs.Empty);
+            Assert.True(Ui.Pump(() => Ui.Seen.Contains("Users were synced to cloud succssfully")));
+            Assert.Contains("<Username>op</Username>", File.ReadAllText(Path.Combine(dir, "users.xml")));
+
+            // signed out of the cloud: the sync fails and says so
+            server.webuser_password = "guess";
+            Assert.False(server.AuthenticateCloudUser());
+            Ui.Call(server, "button5_Click", null, EventArgs.Empty);
+            Assert.True(Ui.Pump(() => Ui.Seen.Any(m => m.StartsWith("Users were not synced to cloud"))));
+        }
     }
 }

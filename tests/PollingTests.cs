@@ -75,6 +75,13 @@ public class PollingTests
             Assert.Equal("21", Value("Pressure"));
             Assert.Equal(new[] { "21" }, History(id));
             Assert.StartsWith("Last Update: ", Ui.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
+
+            // a scale on a bit address fails for this tag only: the pass still completes
+            TagController tg = new TagController();
+            tg.getTagDefinition_ByID(id).TagAddress = "DB1.DBX0.1,0.5";
+            tg.Update();
+            Poll(form);
+            Assert.Equal("21", Value("Pressure"));
         }
         finally
         {
@@ -177,9 +184,15 @@ public class PollingTests
         Main_PLC_Monitoring_Form form = Server();
         try
         {
-            AddTag("localhost:TSS:NA:NA", "SQL", "Query", "select \"PLCNAME\" from \"PLCDefinition\"", "TEXT");
+            int id = AddTag("localhost:TSS:NA:NA", "SQL", "Query", "select \"PLCNAME\" from \"PLCDefinition\"", "TEXT");
             Poll(form);
             Assert.Equal("Device", Value("Query"));
+
+            TagController tg = new TagController();
+            tg.getTagDefinition_ByID(id).TagAddress = "select count(*) from \"PLCDefinition\"";
+            tg.Update();
+            Poll(form);
+            Assert.Equal("1", Value("Query"));
         }
         finally
         {
@@ -217,7 +230,10 @@ public class PollingTests
         Main_PLC_Monitoring_Form form = Server();
         try
         {
-            AddTag("localhost", "PROFINET", "Pressure", "DB1.DBW2", "INT", true, "50");
+            int id = AddTag("localhost", "PROFINET", "Pressure", "DB1.DBW2", "INT", true, "50");
+            TagController tg = new TagController();
+            tg.getTagDefinition_ByID(id).TagAlarmLL = ""; // a limit left empty is not set
+            tg.Update();
             Poll(form);
             TagAlarm alarm = new TagController().getTagAlarmsAll().Single();
             Assert.Equal("IN:AH", alarm.Status);

@@ -114,8 +114,15 @@ namespace JalbeTra.MainForm
                                         }
                                         else
                                         {
-                                            rtval = ExecuteScaling(rtval, Def.TagAddress);
-                                            executedataadd(forcesync, rtval, tgthread, Def, PLC);
+                                            try
+                                            {
+                                                rtval = ExecuteScaling(rtval, Def.TagAddress);
+                                                executedataadd(forcesync, rtval, tgthread, Def, PLC);
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                                continue;
+                                            }
                                         }
                                     }
 
@@ -401,7 +408,8 @@ namespace JalbeTra.MainForm
                     using (SqlCommand cmd = new SqlCommand(query, sqlconn))
                     {
                         sqlconn.Open();
-                        retval = (string)cmd.ExecuteScalar();
+                        object value = cmd.ExecuteScalar();
+                        if (value != null && !(value is DBNull)) retval = value.ToString();
                         sqlconn.Close();
 
                     }
@@ -548,13 +556,13 @@ namespace JalbeTra.MainForm
                             {
                                 double valtodale = double.Parse(Def.TagCurrentValue);
 
-                                double alarmHH = double.Parse(Def.TagAlarmHH);
+                                double.TryParse(Def.TagAlarmHH, out double alarmHH);
 
-                                double alarmH = double.Parse(Def.TagAlarmH);
+                                double.TryParse(Def.TagAlarmH, out double alarmH);
 
-                                double alarmL = double.Parse(Def.TagAlarmL);
+                                double.TryParse(Def.TagAlarmL, out double alarmL);
 
-                                double alarmLL = double.Parse(Def.TagAlarmLL);
+                                double.TryParse(Def.TagAlarmLL, out double alarmLL);
 
 
                                 if (valtodale > alarmHH && alarmHH != 0)
@@ -667,9 +675,9 @@ namespace JalbeTra.MainForm
 
                             string valtocheck = Def.TagCurrentValue;
 
-                            double alarmHH = double.Parse(Def.TagAlarmHH);
+                            double.TryParse(Def.TagAlarmHH, out double alarmHH);
 
-                            double alarmLL = double.Parse(Def.TagAlarmLL);
+                            double.TryParse(Def.TagAlarmLL, out double alarmLL);
 
 
 
@@ -847,9 +855,9 @@ namespace JalbeTra.MainForm
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    WriteLog("Error in alarm evaluation: " + ex.Message);
                 }
             }
         }

@@ -43,6 +43,10 @@ namespace JalbeTra.MainForm
                 catch (Exception exx)
                 {
                     Console.WriteLine(exx.Message);
+                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() =>
+                    {
+                        System.Windows.Forms.MessageBox.Show("Users were not synced to cloud, please sync them again: " + exx.Message, "Security Database Synce", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    }));
                 }
             });
             thr.Start();
