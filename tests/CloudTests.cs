@@ -132,4 +132,28 @@ public class CloudTests : IDisposable
             Assert.True(Ui.Pump(() => Ui.Seen.Any(m => m.StartsWith("Users were not synced to cloud"))));
         }
     }
+
+    [Fact]
+    public void CloudRuntimeAcknowledgesTheSitesAlarmInTheCloud()
+    {
+        var connector = new BririVex.SCADAConnector("Cloud");
+        try
+        {
+            connector.PrepareUpdateCloudInformation();
+            BririVex.SCADAConnector.tempserverform.webuser_username = "alice";
+            BririVex.SCADAConnector.tempserverform.webuser_password = "secret";
+            BririVex.SCADAConnector.tempserverform.SiteID = 7;
+            Assert.True(connector.initConnnection(2));
+            BririVex.SCADAConnector.tempserverform.ALTAVIAService.SCADA_AddSCADAAlarm(7, "Tag: Temp, Alarm H", 5);
+            Assert.Equal(5, connector.getAlarmsIn().Single().Id);
+
+            connector.AckAlarm(5, "op");
+            Assert.Empty(connector.getAlarmsIn());
+        }
+        finally
+        {
+            connector.cleanup();
+            BririVex.SCADAConnector.tempserverform = null;
+        }
+    }
 }

@@ -32,6 +32,8 @@ public class ConnectorTests
 
             Assert.Equal("80 C", runtime.getTagValueRemote("Temp", true));
             Assert.Equal("Tag: Temp, Alarm Text High", runtime.getAlarmsIn().Single().AlarmText);
+            runtime.AckAlarm(alarmId, "op"); // not signed in: refused
+            Assert.Single(runtime.getAlarmsIn());
             Assert.False(runtime.AuthenticateUser("op", "guess"));
             Assert.True(runtime.AuthenticateUser("op", "pw"));
             Assert.Equal("OPERATOR", runtime.UserRole);

@@ -98,6 +98,16 @@ namespace JalbeTra.MainForm.ALTAVIAWebService
             });
         }
 
+        public bool SCADA_setAlarmAckedSCADAAlarm_ByLocalID(int SiteID, int LocalAlarmID, string AckedBy)
+        {
+            return Change<SCADA_SITE_ALARMS>("alarms.xml", list =>
+            {
+                var acked = list.Where(a => a.SiteID == SiteID && a.LocalAlarmID == LocalAlarmID).ToList();
+                acked.ForEach(a => { a.AlarmAcked = true; a.AlarmAckedBy = AckedBy; });
+                return acked.Count > 0;
+            });
+        }
+
         public bool SCADA_deleteLocalUsersDefinitionsbySITEID(int SiteID)
         {
             return Change<SCADA_SITE_SECURITY_USERS>("users.xml", list =>

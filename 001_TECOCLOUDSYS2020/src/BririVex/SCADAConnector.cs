@@ -25,6 +25,7 @@ namespace BririVex
         public string ConnectionType;
         public string WCFServerAddress;
         public string UserRole;
+        string UserPassword;
         static readonly string[] Roles = { "USER", "OPERATOR", "ADMIN" };
         Main_PLC_Monitoring_Form serverform;
         ServiceHost servicehost;
@@ -135,17 +136,24 @@ namespace BririVex
             return Call(s => s.getAlarmsIn());
         }
 
+        /// <summary>
+        /// Acknowledges the alarm in the cloud, else for the signed-in user
+        /// </summary>
         public void AckAlarm(int AlarmID, string user)
         {
-            Call(s => { s.AckAlarm(AlarmID, user); return true; });
+            if (ConnectionType == "Cloud")
+                tempserverform.ALTAVIAService.SCADA_setAlarmAckedSCADAAlarm_ByLocalID(tempserverform.SiteID, AlarmID, user);
+            else
+                Call(s => { s.AckAlarm(AlarmID, user, UserPassword); return true; });
         }
 
         /// <summary>
-        /// Signs in a site user and keeps the user's role in UserRole, the cloud refuses
+        /// Signs in a site user and keeps the user's role in UserRole and the password for acknowledgements, the cloud refuses
         /// </summary>
         public bool AuthenticateUser(string user, string password)
         {
             if (ConnectionType == "Cloud") return false;
+            UserPassword = password;
             UserRole = Call(s => s.AuthenticateUser(user, password));
             return UserRole != "NA";
         }

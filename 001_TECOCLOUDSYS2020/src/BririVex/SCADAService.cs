@@ -17,7 +17,7 @@ namespace BririVex
         [OperationContract]
         List<TagAlarm> getAlarmsIn();
         [OperationContract]
-        void AckAlarm(int AlarmID, string AckedBy);
+        void AckAlarm(int AlarmID, string AckedBy, string Password);
         [OperationContract]
         string AuthenticateUser(string Username, string Password);
         [OperationContract]
@@ -54,9 +54,13 @@ namespace BririVex
             return new TagController().getTagAlarmsIn();
         }
 
-        public void AckAlarm(int AlarmID, string AckedBy)
+        /// <summary>
+        /// Acknowledges the alarm for a site user, refused when the user and password don't sign in
+        /// </summary>
+        public void AckAlarm(int AlarmID, string AckedBy, string Password)
         {
-            new TagController().setTagAlarmAck(AlarmID, AckedBy);
+            if (new TagController().AuthenticateUser(AckedBy, Password) != "NA")
+                new TagController().setTagAlarmAck(AlarmID, AckedBy);
         }
 
         public string AuthenticateUser(string Username, string Password)

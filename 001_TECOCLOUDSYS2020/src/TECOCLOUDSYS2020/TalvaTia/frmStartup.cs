@@ -4,6 +4,8 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Security.Principal;
 using System.Security.AccessControl;
+using System.Security.Cryptography;
+using System.Text;
 using System.Drawing;
 
 
@@ -28,7 +30,7 @@ namespace Dataweb.NShape.Designer
         public frmStartup()
         {
             InitializeComponent();
-            try { SetFullControlPermissionsToEveryone(Application.StartupPath); } catch (PlatformNotSupportedException) { } //To allow writing to the database (including backups) by all users
+            try { SetFullControlPermissionsToEveryone(Application.StartupPath); } catch (PlatformNotSupportedException) { } catch (UnauthorizedAccessException) { } //To allow writing to the database (including backups) by all users
 
             //Load Splash Screen
             splashscreen = new ALTAVIALicense.Splash_Screen("System Startup Screen");
@@ -83,7 +85,7 @@ namespace Dataweb.NShape.Designer
                 
                 ConfigFileStreamWriter.WriteLine(txtRemoteServerAddress.Text);
                 ConfigFileStreamWriter.WriteLine(CloudUsername);
-                ConfigFileStreamWriter.WriteLine(CloudPassword);
+                ConfigFileStreamWriter.WriteLine(ProtectPassword(CloudPassword));
                 ConfigFileStreamWriter.WriteLine(CloudSiteID);
 
                 ConfigFileStreamWriter.Close();
@@ -125,7 +127,7 @@ namespace Dataweb.NShape.Designer
                 string remoteAddress = ConfigFileStreamReader.ReadLine();
 
                 CloudUsername = ConfigFileStreamReader.ReadLine();
-                CloudPassword = ConfigFileStreamReader.ReadLine();
+                CloudPassword = UnprotectPassword(ConfigFileStreamReader.ReadLine());
                 CloudSiteID = ConfigFileStreamReader.ReadLine();
 
                 txtRemoteServerAddress.Text = remoteAddress;
@@ -135,6 +137,29 @@ namespace Dataweb.NShape.Designer
                 MessageBox.Show("Error reading config file: " + e.Message);
             }
             ConfigFileStreamReader.Close();
+        }
+
+        /// <summary>
+        /// The cloud password as kept in the config file: encrypted for this machine (DPAPI), not in plain text
+        /// </summary>
+        static string ProtectPassword(string password)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password ?? ""), null, DataProtectionScope.LocalMachine));
+        }
+
+        /// <summary>
+        /// The cloud password read from the config file; one kept in plain text by an earlier version is read as it is
+        /// </summary>
+        static string UnprotectPassword(string stored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.LocalMachine));
+            }
+            catch (Exception)
+            {
+                return stored;
+            }
         }
 
         private void btnOpenProject_Click(object sender, EventArgs e)
@@ -208,7 +233,7 @@ namespace Dataweb.NShape.Designer
             var sid = new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null);
             var rule = new FileSystemAccessRule(
                 sid,
-                FileSystemRights.FullControl,
+                FileSystemRights.Modify,
                 InheritanceFlags.None,
                 PropagationFlags.NoPropagateInherit,
                 AccessControlType.Allow);
@@ -221,13 +246,13 @@ namespace Dataweb.NShape.Designer
             security.ModifyAccessRule(AccessControlModification.Set, rule, out result);
             if (!result)
             {
-                throw new InvalidOperationException("Failed to give full-control permission to all users for path " + path);
+                throw new InvalidOperationException("Failed to give modify permission to all users for path " + path);
             }
 
             // For directories, this adds the access rule for this local directory, all subdirectories, and files in all subdirectories
             var inheritedRule = new FileSystemAccessRule(
                 sid,
-                FileSystemRights.FullControl,
+                FileSystemRights.Modify,
                 InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
                 PropagationFlags.InheritOnly,
                 AccessControlType.Allow);
@@ -235,7 +260,7 @@ namespace Dataweb.NShape.Designer
             security.ModifyAccessRule(AccessControlModification.Add, inheritedRule, out inheritedAccessWasModified);
             if (!inheritedAccessWasModified)
             {
-                throw new InvalidOperationException("Failed to give full-control permission inheritance to all users for " + path);
+                throw new InvalidOperationException("Failed to give modify permission inheritance to all users for " + path);
             }
             // Save modifications back to the directory
             info.SetAccessControl(security);

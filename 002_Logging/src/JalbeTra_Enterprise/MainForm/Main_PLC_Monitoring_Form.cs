@@ -243,7 +243,7 @@ namespace JalbeTra.MainForm
             return true;
         }
         /// <summary>
-        /// Give Full control permissions to Path
+        /// Give Modify permissions to Path
         /// </summary>
         /// <param name="path"></param>
         /// <exception cref="InvalidOperationException"></exception>
@@ -253,7 +253,7 @@ namespace JalbeTra.MainForm
             var allowEveryoneRule =
                 new FileSystemAccessRule(
                     securityIdentifier,
-                    FileSystemRights.FullControl,
+                    FileSystemRights.Modify,
                     InheritanceFlags.None,
                     PropagationFlags.NoPropagateInherit,
                     AccessControlType.Allow);
@@ -262,17 +262,17 @@ namespace JalbeTra.MainForm
             var result = false;
             directorySecurity.ModifyAccessRule(AccessControlModification.Set, allowEveryoneRule, out result);
             if (!result)
-                throw new InvalidOperationException("Failed to give full-control permission to all users for path " + path);
+                throw new InvalidOperationException("Failed to give modify permission to all users for path " + path);
             var allowEveryoneInheritRule =
                 new FileSystemAccessRule(
                     securityIdentifier,
-                    FileSystemRights.FullControl,
+                    FileSystemRights.Modify,
                     InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
                     PropagationFlags.InheritOnly,
                     AccessControlType.Allow);
             directorySecurity.ModifyAccessRule(AccessControlModification.Add, allowEveryoneInheritRule, out result);
             if (!result)
-                throw new InvalidOperationException("Failed to give full-control permission inheritance to all users for " + path);
+                throw new InvalidOperationException("Failed to give modify permission inheritance to all users for " + path);
             directoryInfo.SetAccessControl(directorySecurity);
         }/// <summary>
          /// Parse Mathematical Expression String using mXparser DLL, and return back answer as string
