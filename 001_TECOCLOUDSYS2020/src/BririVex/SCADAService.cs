@@ -59,8 +59,9 @@ namespace BririVex
         /// </summary>
         public void AckAlarm(int AlarmID, string AckedBy, string Password)
         {
-            if (new TagController().AuthenticateUser(AckedBy, Password) != "NA")
-                new TagController().setTagAlarmAck(AlarmID, AckedBy);
+            TagController tg = new TagController();
+            if (tg.AuthenticateUser(AckedBy, Password) != "NA")
+                tg.setTagAlarmAck(AlarmID, AckedBy);
         }
 
         public string AuthenticateUser(string Username, string Password)
