@@ -7,9 +7,9 @@ namespace JalbeTra.MainForm
     {
         private void sfDataGrid_Alarms_CellButtonClick(object sender, Syncfusion.WinForms.DataGrid.Events.CellButtonClickEventArgs e)
         {
-            var rec = (Syncfusion.WinForms.DataGrid.DataRow)e.Record;
-            var alarm = (JalbeTra.MainForm.TagAlarm)rec.RowData;
-            System.Threading.Thread thr = new System.Threading.Thread((t) =>
+            var record = (Syncfusion.WinForms.DataGrid.DataRow)e.Record;
+            var alarm = (JalbeTra.MainForm.TagAlarm)record.RowData;
+            System.Threading.Thread thread = new System.Threading.Thread((t) =>
             {
                 try
                 {
@@ -21,17 +21,17 @@ namespace JalbeTra.MainForm
                     System.Console.WriteLine(ex.Message);
                 }
             });
-            thr.Start();
+            thread.Start();
         }
         private void button5_Click(object sender, EventArgs e)
         {
-            System.Threading.Thread thr = new System.Threading.Thread((t) =>
+            System.Threading.Thread thread = new System.Threading.Thread((t) =>
             {
                 try
                 {
-                    var scurities = this.sfgridTagController.getSiteSecurityList();
+                    var securities = this.sfgridTagController.getSiteSecurityList();
                     this.ALTAVIAService.SCADA_deleteLocalUsersDefinitionsbySITEID(this.SiteID);
-                    foreach (var s in scurities)
+                    foreach (var s in securities)
                     {
                         this.ALTAVIAService.SCADA_AddLocalUserSecurityInformation(this.SiteID, s.Username, s.Password, s.Role);
                     }
@@ -40,16 +40,16 @@ namespace JalbeTra.MainForm
                         System.Windows.Forms.MessageBox.Show("Users were synced to cloud succssfully", "Security Database Synce", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     }));
                 }
-                catch (Exception exx)
+                catch (Exception ex)
                 {
-                    Console.WriteLine(exx.Message);
+                    Console.WriteLine(ex.Message);
                     this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() =>
                     {
-                        System.Windows.Forms.MessageBox.Show("Users were not synced to cloud, please sync them again: " + exx.Message, "Security Database Synce", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        System.Windows.Forms.MessageBox.Show("Users were not synced to cloud, please sync them again: " + ex.Message, "Security Database Synce", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     }));
                 }
             });
-            thr.Start();
+            thread.Start();
         }
 
         private void timer4_Tick(object sender, EventArgs e)
@@ -63,24 +63,24 @@ namespace JalbeTra.MainForm
 
 
                         //push alarms to cloud...
-                        var removalist = new System.Collections.Generic.List<JalbeTra.MainForm.ALTAVIAWebService.SCADA_SITE_ALARMS>();
-                        foreach (var ela in cloudalarms)
+                        var pushedalarms = new System.Collections.Generic.List<JalbeTra.MainForm.ALTAVIAWebService.SCADA_SITE_ALARMS>();
+                        foreach (var alarm in cloudalarms)
                         {
                             try
                             {
-                                bool ret = this.ALTAVIAService.SCADA_AddSCADAAlarm(this.SiteID, ela.Alarm_Text, ela.LocalAlarmID);
+                                bool ret = this.ALTAVIAService.SCADA_AddSCADAAlarm(this.SiteID, alarm.Alarm_Text, alarm.LocalAlarmID);
                                 if (ret)
-                                    removalist.Add(ela);
+                                    pushedalarms.Add(alarm);
                             }
                             catch { }
                         }
                         lock (cloudalarms)
                         {
-                            foreach (var ela in removalist)
+                            foreach (var alarm in pushedalarms)
                             {
                                 try
                                 {
-                                    cloudalarms.Remove(ela);
+                                    cloudalarms.Remove(alarm);
                                 }
                                 catch { }
                             }
@@ -88,24 +88,24 @@ namespace JalbeTra.MainForm
 
 
                         //fix the alams that have gone in the cloud...
-                        var removalist2 = new System.Collections.Generic.List<int>();
-                        foreach (var c in this.cloudalarmsgone)
+                        var pushedalarmsgone = new System.Collections.Generic.List<int>();
+                        foreach (var alarmid in this.cloudalarmsgone)
                         {
                             try
                             {
-                                bool ret = this.ALTAVIAService.SCADA_setAlarmGoneSCADAAlarm_ByLocalIDD(this.SiteID, c);
+                                bool ret = this.ALTAVIAService.SCADA_setAlarmGoneSCADAAlarm_ByLocalIDD(this.SiteID, alarmid);
                                 if (ret)
-                                    removalist2.Add(c);
+                                    pushedalarmsgone.Add(alarmid);
                             }
                             catch { }
                         }
                         lock (cloudalarmsgone)
                         {
-                            foreach (var z in removalist2)
+                            foreach (var alarmid in pushedalarmsgone)
                             {
                                 try
                                 {
-                                    cloudalarmsgone.Remove(z);
+                                    cloudalarmsgone.Remove(alarmid);
                                 }
                                 catch { }
                             }

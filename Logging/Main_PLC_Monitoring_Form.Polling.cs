@@ -47,8 +47,7 @@ namespace JalbeTra.MainForm
                     {
                         bool forcesync = false;
 
-                        int timegap = 0;
-                        timegap = (DateTime.Now - LastUploadtoCloud).Minutes;
+                        int timegap = (DateTime.Now - LastUploadtoCloud).Minutes;
 
                         if (timegap > 1)
                         {
@@ -401,11 +400,10 @@ namespace JalbeTra.MainForm
                     connectionBuilder.Password = Password;
                 }
                 sqlconn = new SqlConnection(connectionBuilder.ConnectionString);
-                string query = Statement;
                 using (sqlconn)
                 {
 
-                    using (SqlCommand cmd = new SqlCommand(query, sqlconn))
+                    using (SqlCommand cmd = new SqlCommand(Statement, sqlconn))
                     {
                         sqlconn.Open();
                         object value = cmd.ExecuteScalar();
@@ -461,16 +459,14 @@ namespace JalbeTra.MainForm
         {
             object retval = inval;
 
-            string strval = inval.ToString();
 
             //Execute multiply
             if (DefAddress.Contains(','))
             {
                 string[] DefAddressarr = DefAddress.Split(',');
 
-                string Strval_ = DefAddressarr[1];
 
-                double ScalefactorMultiply = double.Parse(Strval_);
+                double ScalefactorMultiply = double.Parse(DefAddressarr[1]);
 
                 double datavalue = double.Parse(inval.ToString());
 
@@ -520,7 +516,7 @@ namespace JalbeTra.MainForm
                     ALTAVIAWebService.SCADA_PLC_DEFINITION cloudplc = ALTAVIAService.SCADA_getPLCDefinition_ByIP(SiteID,PLC.PLCIP);
 
                  
-                    bool GeneratorExist = ALTAVIAService.SCADA_AddNewTagDefinition(cloudplc.ID, Def.TagName, Def.TagType, Def.TagUnit, Def.TagAddress, Def.TagAlarmEnabled, Def.TagAlarmLL, Def.TagAlarmL, Def.TagAlarmH, Def.TagAlarmHH, Def.TagScaleMin, Def.TagScaleMax, Def.EnableLogging);
+                    bool TagExists = ALTAVIAService.SCADA_AddNewTagDefinition(cloudplc.ID, Def.TagName, Def.TagType, Def.TagUnit, Def.TagAddress, Def.TagAlarmEnabled, Def.TagAlarmLL, Def.TagAlarmL, Def.TagAlarmH, Def.TagAlarmHH, Def.TagScaleMin, Def.TagScaleMax, Def.EnableLogging);
                     
                   
              
@@ -552,121 +548,118 @@ namespace JalbeTra.MainForm
                     {
                         if (Def.TagType == "REAL" || Def.TagType == "LONG" || Def.TagType == "LONGINV" || Def.TagType == "INT")
                         {
-                            if (true)
+                            double valtocheck = double.Parse(Def.TagCurrentValue);
+
+                            double.TryParse(Def.TagAlarmHH, out double alarmHH);
+
+                            double.TryParse(Def.TagAlarmH, out double alarmH);
+
+                            double.TryParse(Def.TagAlarmL, out double alarmL);
+
+                            double.TryParse(Def.TagAlarmLL, out double alarmLL);
+
+
+                            if (valtocheck > alarmHH && alarmHH != 0)
                             {
-                                double valtodale = double.Parse(Def.TagCurrentValue);
-
-                                double.TryParse(Def.TagAlarmHH, out double alarmHH);
-
-                                double.TryParse(Def.TagAlarmH, out double alarmH);
-
-                                double.TryParse(Def.TagAlarmL, out double alarmL);
-
-                                double.TryParse(Def.TagAlarmLL, out double alarmLL);
-
-
-                                if (valtodale > alarmHH && alarmHH != 0)
+                                if (!tgthread.updateTagAlarmINTime(Def.Id, "IN:AHH"))
                                 {
-                                    if (!tgthread.updateTagAlarmINTime(Def.Id, "IN:AHH"))
-                                    {
-                                        string alarmnametoadd = "Tag: " + Def.TagName + ", Value: " + valtodale.ToString("0.00") + ", Alarm HH: " + alarmHH;
-                                        int AlarmID = tgthread.addNewAlarm(Def.Id, alarmnametoadd, "IN:AHH");
-                                        addAlarm(AlarmID, alarmnametoadd, "IN:AHH");
+                                    string alarmnametoadd = "Tag: " + Def.TagName + ", Value: " + valtocheck.ToString("0.00") + ", Alarm HH: " + alarmHH;
+                                    int AlarmID = tgthread.addNewAlarm(Def.Id, alarmnametoadd, "IN:AHH");
+                                    addAlarm(AlarmID, alarmnametoadd, "IN:AHH");
 
-                                    }
                                 }
-                                else
-                                {
-                                    TagAlarm alarmdata = tgthread.getLastAlarmbyTagID(Def.Id, "IN:AHH");
-
-                                    if (alarmdata != null)
-                                    {
-                                        tgthread.setTagAlarmOut(alarmdata.Id);
-                                        AlarmGone(alarmdata.Id);
-
-                                    }
-                                }
-
-                                if (valtodale > alarmH && alarmH != 0)
-                                {
-
-
-                                    if (!tgthread.updateTagAlarmINTime(Def.Id, "IN:AH"))
-                                    {
-
-                                        string alarmnametoadd = "Tag: " + Def.TagName + ", Value: " + valtodale.ToString("0.00") + ", Alarm H: " + alarmH;
-
-                                        int AlarmID = tgthread.addNewAlarm(Def.Id, alarmnametoadd, "IN:AH");
-                                        addAlarm(AlarmID, alarmnametoadd, "IN:AH");
-
-                                    }
-                                }
-                                else
-                                {
-                                    TagAlarm alarmdata = tgthread.getLastAlarmbyTagID(Def.Id, "IN:AH");
-                                    if (alarmdata != null)
-                                    {
-                                        tgthread.setTagAlarmOut(alarmdata.Id);
-                                        AlarmGone(alarmdata.Id);
-
-                                    }
-                                }
-                                if (valtodale < alarmL && alarmL != 0)
-                                {
-
-                                    if (!tgthread.updateTagAlarmINTime(Def.Id, "IN:AL"))
-                                    {
-
-                                        string alarmnametoadd = "Tag: " + Def.TagName + ", Value: " + valtodale.ToString("0.00") + ", Alarm L: " + alarmL;
-
-                                        int AlarmID = tgthread.addNewAlarm(Def.Id, alarmnametoadd, "IN:AL");
-                                        addAlarm(AlarmID, alarmnametoadd, "IN:AL");
-
-                                    }
-                                }
-                                else
-                                {
-
-                                    TagAlarm alarmdata = tgthread.getLastAlarmbyTagID(Def.Id, "IN:AL");
-
-                                    if (alarmdata != null)
-                                    {
-                                        tgthread.setTagAlarmOut(alarmdata.Id);
-                                        AlarmGone(alarmdata.Id);
-                                    }
-                                }
-
-                                if (valtodale < alarmLL && alarmLL != 0)
-                                {
-
-
-                                    if (!tgthread.updateTagAlarmINTime(Def.Id, "IN:ALL"))
-                                    {
-
-                                        string alarmnametoadd = "Tag: " + Def.TagName + ", Value: " + valtodale.ToString("0.00") + ", Alarm LL: " + alarmLL;
-
-                                        int AlarmID = tgthread.addNewAlarm(Def.Id, alarmnametoadd, "IN:ALL");
-                                        addAlarm(AlarmID, alarmnametoadd, "IN:ALL");
-
-                                    }
-                                }
-                                else
-                                {
-                                    TagAlarm alarmdata = tgthread.getLastAlarmbyTagID(Def.Id, "IN:ALL");
-                                    if (alarmdata != null)
-                                    {
-                                        tgthread.setTagAlarmOut(alarmdata.Id);
-                                        AlarmGone(alarmdata.Id);
-                                    }
-                                }
-
-
-
-
-
-
-
                             }
+                            else
+                            {
+                                TagAlarm alarmdata = tgthread.getLastAlarmbyTagID(Def.Id, "IN:AHH");
+
+                                if (alarmdata != null)
+                                {
+                                    tgthread.setTagAlarmOut(alarmdata.Id);
+                                    AlarmGone(alarmdata.Id);
+
+                                }
+                            }
+
+                            if (valtocheck > alarmH && alarmH != 0)
+                            {
+
+
+                                if (!tgthread.updateTagAlarmINTime(Def.Id, "IN:AH"))
+                                {
+
+                                    string alarmnametoadd = "Tag: " + Def.TagName + ", Value: " + valtocheck.ToString("0.00") + ", Alarm H: " + alarmH;
+
+                                    int AlarmID = tgthread.addNewAlarm(Def.Id, alarmnametoadd, "IN:AH");
+                                    addAlarm(AlarmID, alarmnametoadd, "IN:AH");
+
+                                }
+                            }
+                            else
+                            {
+                                TagAlarm alarmdata = tgthread.getLastAlarmbyTagID(Def.Id, "IN:AH");
+                                if (alarmdata != null)
+                                {
+                                    tgthread.setTagAlarmOut(alarmdata.Id);
+                                    AlarmGone(alarmdata.Id);
+
+                                }
+                            }
+                            if (valtocheck < alarmL && alarmL != 0)
+                            {
+
+                                if (!tgthread.updateTagAlarmINTime(Def.Id, "IN:AL"))
+                                {
+
+                                    string alarmnametoadd = "Tag: " + Def.TagName + ", Value: " + valtocheck.ToString("0.00") + ", Alarm L: " + alarmL;
+
+                                    int AlarmID = tgthread.addNewAlarm(Def.Id, alarmnametoadd, "IN:AL");
+                                    addAlarm(AlarmID, alarmnametoadd, "IN:AL");
+
+                                }
+                            }
+                            else
+                            {
+
+                                TagAlarm alarmdata = tgthread.getLastAlarmbyTagID(Def.Id, "IN:AL");
+
+                                if (alarmdata != null)
+                                {
+                                    tgthread.setTagAlarmOut(alarmdata.Id);
+                                    AlarmGone(alarmdata.Id);
+                                }
+                            }
+
+                            if (valtocheck < alarmLL && alarmLL != 0)
+                            {
+
+
+                                if (!tgthread.updateTagAlarmINTime(Def.Id, "IN:ALL"))
+                                {
+
+                                    string alarmnametoadd = "Tag: " + Def.TagName + ", Value: " + valtocheck.ToString("0.00") + ", Alarm LL: " + alarmLL;
+
+                                    int AlarmID = tgthread.addNewAlarm(Def.Id, alarmnametoadd, "IN:ALL");
+                                    addAlarm(AlarmID, alarmnametoadd, "IN:ALL");
+
+                                }
+                            }
+                            else
+                            {
+                                TagAlarm alarmdata = tgthread.getLastAlarmbyTagID(Def.Id, "IN:ALL");
+                                if (alarmdata != null)
+                                {
+                                    tgthread.setTagAlarmOut(alarmdata.Id);
+                                    AlarmGone(alarmdata.Id);
+                                }
+                            }
+
+
+
+
+
+
+
 
 
                         }
@@ -868,18 +861,18 @@ namespace JalbeTra.MainForm
 
             try
             {
-                string community = PLC.PLCIP;
-                string ipaddr = community.Split(':')[0];
-                string snmpport = community.Split(':')[1];
-                string snmpversion = community.Split(':')[2];
+                string snmpaddress = PLC.PLCIP;
+                string communityname = snmpaddress.Split(':')[0];
+                string agentaddress = snmpaddress.Split(':')[1];
+                string snmpversion = snmpaddress.Split(':')[2];
 
                 // SNMP community name
-                OctetString Community = new OctetString(ipaddr);
+                OctetString Community = new OctetString(communityname);
 
                 // Define agent parameters class
                 AgentParameters param = new AgentParameters(Community);
 
-                IpAddress agent = new IpAddress(snmpport);
+                IpAddress agent = new IpAddress(agentaddress);
 
                 UdpTarget target = new UdpTarget((IPAddress)agent, 161, 2000, 1);
 
@@ -982,24 +975,16 @@ namespace JalbeTra.MainForm
 
         private object readLocal(PLCDefinition PLC, TagDefinition Def)
         {
-            object val = "";
-
-            string ExpressionAddress = Def.TagAddress;
-
-            string ResolvedExpressionAddress = ResolveCommandsinExpression(ExpressionAddress);
+            string ResolvedExpressionAddress = ResolveCommandsinExpression(Def.TagAddress);
 
 
 
-            string ResolvedExpressionAddressT = ResolveTagsinExpression(ResolvedExpressionAddress);
+            string ResolvedExpression = ResolveTagsinExpression(ResolvedExpressionAddress);
 
 
 
 
-            string valrezz = ParseMathExpression(ResolvedExpressionAddressT);
-
-            val = valrezz;
-
-            return val;
+            return ParseMathExpression(ResolvedExpression);
         }
 
         public string getTagValueRemote(string TagName, bool withUnit)
@@ -1041,13 +1026,13 @@ namespace JalbeTra.MainForm
                 if (Def.TagType == "LONGINV")
                 {
 
-                    ushort[] byt = master.ReadHoldingRegisters(byte.Parse(slaveAddress), ushort.Parse(startdata), 2);
+                    ushort[] registers = master.ReadHoldingRegisters(byte.Parse(slaveAddress), ushort.Parse(startdata), 2);
 
                     byte[] reading = new byte[8];
-                    reading[2] = (byte)(byt[0]);
-                    reading[3] = (byte)(byt[0] >> 8);
-                    reading[0] = (byte)(byt[1]);
-                    reading[1] = (byte)(byt[1] >> 8);
+                    reading[2] = (byte)(registers[0]);
+                    reading[3] = (byte)(registers[0] >> 8);
+                    reading[0] = (byte)(registers[1]);
+                    reading[1] = (byte)(registers[1] >> 8);
                     reading[4] = 0;
                     reading[5] = 0;
                     reading[6] = 0;
@@ -1057,20 +1042,20 @@ namespace JalbeTra.MainForm
 
                     long longvalue = BitConverter.ToInt64(reading, 0);
 
-                    float myFloatVarq = longvalue;
+                    float floatvalue = longvalue;
 
-                    val = myFloatVarq;
+                    val = floatvalue;
                 }
 
                 if (Def.TagType == "LONG")
                 {
-                    ushort[] byt = master.ReadHoldingRegisters(byte.Parse(slaveAddress), ushort.Parse(startdata), 2);
+                    ushort[] registers = master.ReadHoldingRegisters(byte.Parse(slaveAddress), ushort.Parse(startdata), 2);
 
                     byte[] reading = new byte[8];
-                    reading[0] = (byte)(byt[0]);
-                    reading[1] = (byte)(byt[0] >> 8);
-                    reading[2] = (byte)(byt[1]);
-                    reading[3] = (byte)(byt[1] >> 8);
+                    reading[0] = (byte)(registers[0]);
+                    reading[1] = (byte)(registers[0] >> 8);
+                    reading[2] = (byte)(registers[1]);
+                    reading[3] = (byte)(registers[1] >> 8);
                     reading[4] = 0;
                     reading[5] = 0;
                     reading[6] = 0;
@@ -1078,16 +1063,16 @@ namespace JalbeTra.MainForm
 
                     long longvalue = BitConverter.ToInt64(reading, 0);
 
-                    float myFloatVarq = longvalue;
+                    float floatvalue = longvalue;
 
-                    val = myFloatVarq;
+                    val = floatvalue;
                 }
 
                 if (Def.TagType == "INT")
                 {
-                    ushort[] byt = master.ReadHoldingRegisters(byte.Parse(slaveAddress), ushort.Parse(startdata), 1);
+                    ushort[] registers = master.ReadHoldingRegisters(byte.Parse(slaveAddress), ushort.Parse(startdata), 1);
 
-                    val = byt[0];
+                    val = registers[0];
                 }
 
 
@@ -1156,21 +1141,21 @@ namespace JalbeTra.MainForm
             try
             {
 
-                ReportViewer RVVF = new ReportViewer();
-                TagReport TR = new TagReport();
+                ReportViewer viewer = new ReportViewer();
+                TagReport report = new TagReport();
                 TagDefinition SelTag = (TagDefinition)sfDataGrid_TagDefinition.SelectedItem;
 
                 int SelTagID = SelTag.Id;
-                DatePickerForm DPF = new DatePickerForm();
-                DPF.ShowDialog();
-                DateTime FromDate = new DateTime(DPF.dateTimePicker1.Value.Year, DPF.dateTimePicker1.Value.Month, DPF.dateTimePicker1.Value.Day);
-                DateTime ToDate = new DateTime(DPF.dateTimePicker2.Value.Year, DPF.dateTimePicker2.Value.Month, DPF.dateTimePicker2.Value.Day);
+                DatePickerForm datepicker = new DatePickerForm();
+                datepicker.ShowDialog();
+                DateTime FromDate = new DateTime(datepicker.dateTimePicker1.Value.Year, datepicker.dateTimePicker1.Value.Month, datepicker.dateTimePicker1.Value.Day);
+                DateTime ToDate = new DateTime(datepicker.dateTimePicker2.Value.Year, datepicker.dateTimePicker2.Value.Month, datepicker.dateTimePicker2.Value.Day);
 
                 FillDataSetDefinitions();
                 FillDataSetHistory(SelTagID, FromDate, ToDate);
 
-                RVVF.setReportDoc(loggingDataSet, TR);
-                RVVF.ShowDialog();
+                viewer.setReportDoc(loggingDataSet, report);
+                viewer.ShowDialog();
             }
             catch (Exception ex)
             {

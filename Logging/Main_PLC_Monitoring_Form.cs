@@ -129,20 +129,18 @@ namespace JalbeTra.MainForm
         {
             get
             {
-                string webu = webuser_username;
-                string webp = webuser_password;
                 if (_ALTAVIAService == null)
                 {
                     _ALTAVIAService = new ALTAVIAService();
                     _ALTAVIAService.CookieContainer = new System.Net.CookieContainer();
-                    _ALTAVIAService.AuthenticateGuest(webu, webp);
+                    _ALTAVIAService.AuthenticateGuest(webuser_username, webuser_password);
                     return _ALTAVIAService;
                 }
                 else
                 {
                     if (_ALTAVIAService.getCurrentGuest()==null)
                     {
-                        _ALTAVIAService.AuthenticateGuest(webu, webp);
+                        _ALTAVIAService.AuthenticateGuest(webuser_username, webuser_password);
                     }
                     return _ALTAVIAService;
                 }
@@ -281,16 +279,14 @@ namespace JalbeTra.MainForm
          /// <returns></returns>
         public string ParseMathExpression(String Expression)
         {
-            string ans = Expression;
             org.mariuszgromada.math.mxparser.Expression expr =
             new org.mariuszgromada.math.mxparser.Expression(Expression);
             bool syntaxOK = expr.checkSyntax();
             if (syntaxOK)
             {
-                object answer = expr.calculate();
                 return expr.calculate().ToString();
             }
-            else return ans;
+            else return Expression;
         }
         public string ResolveCommandsinExpression(string TagExpression)
         {
@@ -304,7 +300,6 @@ namespace JalbeTra.MainForm
             commands.Add("ALARM_L");
             commands.Add("ALARM_LL");
             string Expression = TagExpression;
-            string ret = "";
             bool tagstarted = false;
             bool tagended = false;
             string currenttag = "";
@@ -332,16 +327,16 @@ namespace JalbeTra.MainForm
                             tagstarted = false;
                             if (com.Contains("HIST_"))
                             {
-                                int dayako = 0;
-                                if (com == "HIST_YESTERDAY") dayako = -1;
-                                else if (com == "HIST_2DAY") dayako = -2;
-                                else if (com == "HIST_LASTWEEK") dayako = -7;
-                                else if (com == "HIST_LASTMONTH") dayako = -30;
-                                DateTime yesterdayStart = DateTime.Now.AddDays(dayako + 0);
+                                int dayoffset = 0;
+                                if (com == "HIST_YESTERDAY") dayoffset = -1;
+                                else if (com == "HIST_2DAY") dayoffset = -2;
+                                else if (com == "HIST_LASTWEEK") dayoffset = -7;
+                                else if (com == "HIST_LASTMONTH") dayoffset = -30;
+                                DateTime yesterdayStart = DateTime.Now.AddDays(dayoffset);
                                 DateTime startYesterday = new DateTime(yesterdayStart.Year, yesterdayStart.Month, yesterdayStart.Day, 0, 0, 0);
-                                DateTime yesterdayEnd = DateTime.Now.AddDays(dayako + 0);
+                                DateTime yesterdayEnd = DateTime.Now.AddDays(dayoffset);
                                 DateTime endyesterday = new DateTime(yesterdayEnd.Year, yesterdayEnd.Month, yesterdayEnd.Day, 23, 59, 59);
-                                string val = getTagValueHistoricalRemote(currenttag,startYesterday,endyesterday).ToString();
+                                string val = getTagValueHistoricalRemote(currenttag,startYesterday,endyesterday);
                                 Expression = Expression.Replace(com + "{" + currenttag + "}", val);
                             }
                             if (com.Contains("ALARM_"))
@@ -360,32 +355,31 @@ namespace JalbeTra.MainForm
                     }
                 }
             }
-            ret = Expression;
-            return ret;
+            return Expression;
 
         }
         private string getAlarmValue(string TagName, string AlarmType)
         {
             string ret = "False";
-            TagDefinition tg1 = tg.getTagDefinition_ByTagName(TagName);
-            if (tg1.TagType == "REAL" || tg1.TagType == "INT" || tg1.TagType == "LONG" || tg1.TagType == "LONGINV")
+            TagDefinition tagdef = tg.getTagDefinition_ByTagName(TagName);
+            if (tagdef.TagType == "REAL" || tagdef.TagType == "INT" || tagdef.TagType == "LONG" || tagdef.TagType == "LONGINV")
             {
-                double value = Double.Parse(tg1.TagCurrentValue);
-                double HH = Double.Parse(tg1.TagAlarmHH);
-                double H = Double.Parse(tg1.TagAlarmH);
-                double L = Double.Parse(tg1.TagAlarmL);
-                double LL = Double.Parse(tg1.TagAlarmLL);
+                double value = Double.Parse(tagdef.TagCurrentValue);
+                double HH = Double.Parse(tagdef.TagAlarmHH);
+                double H = Double.Parse(tagdef.TagAlarmH);
+                double L = Double.Parse(tagdef.TagAlarmL);
+                double LL = Double.Parse(tagdef.TagAlarmLL);
                 if (AlarmType == "HH" & value > HH & HH != 0) { ret = "True"; }
                 if (AlarmType == "H" & value > H & H != 0) { ret = "True"; }
                 if (AlarmType == "L" & value < L & L != 0 ) { ret = "True"; }
                 if (AlarmType == "LL" & value < LL & LL != 0) { ret = "True"; }
             }
-            if (tg1.TagType == "TEXT")
+            if (tagdef.TagType == "TEXT")
             {
-                if (AlarmType == "HH" & (tg1.TagCurrentValue == tg1.TagAlarmHH)) { ret = "True"; }
-                if (AlarmType == "H" & (tg1.TagCurrentValue == tg1.TagAlarmH)) { ret = "True"; }
-                if (AlarmType == "L" & (tg1.TagCurrentValue == tg1.TagAlarmL)) { ret = "True"; }
-                if (AlarmType == "LL" & (tg1.TagCurrentValue == tg1.TagAlarmLL) ) { ret = "True"; }
+                if (AlarmType == "HH" & (tagdef.TagCurrentValue == tagdef.TagAlarmHH)) { ret = "True"; }
+                if (AlarmType == "H" & (tagdef.TagCurrentValue == tagdef.TagAlarmH)) { ret = "True"; }
+                if (AlarmType == "L" & (tagdef.TagCurrentValue == tagdef.TagAlarmL)) { ret = "True"; }
+                if (AlarmType == "LL" & (tagdef.TagCurrentValue == tagdef.TagAlarmLL) ) { ret = "True"; }
             }
             return ret;
         }
@@ -397,7 +391,6 @@ namespace JalbeTra.MainForm
         public string ResolveTagsinExpression(string TagExpression)
         {
             string Expression = TagExpression;
-            string ret = "";
             bool tagstarted = false;
             bool tagended = false;
             string currenttag = "";
@@ -420,15 +413,13 @@ namespace JalbeTra.MainForm
                 {
                     tagstarted = false;
 
-                    string val = getTagValueRemote(currenttag, false).ToString();
+                    string val = getTagValueRemote(currenttag, false);
                     Expression = Expression.Replace("{" + currenttag + "}", val);
                     tagended = false;
                     currenttag = "";
                 }
             }
-            ret = Expression;
-
-            return ret;
+            return Expression;
         }
 
         private int TagDefIdCounter = -1;

@@ -25,7 +25,7 @@ namespace Dataweb.NShape.Designer
 
         #region Variables
         BririVex.SCADAConnector SCADAConnector = null;
-        private bool busy2 = false;
+        private bool busy = false;
         private bool busy3 = false;
         private bool isPopUp = false;
         private List<frmRuntimePopUp> popuplist = new List<frmRuntimePopUp>();
@@ -275,7 +275,7 @@ namespace Dataweb.NShape.Designer
             display1.LoadDiagram(dgr.Title);
 
             if (SCADAConnector == null) SCADAConnector = new BririVex.SCADAConnector("Local");
-            bool result = SCADAConnector.initConnnection(2);
+            bool result = SCADAConnector.initConnection(2);
             if (!result)
             {
                 MessageBox.Show("User need to be authenticated, unable to pull data!");
@@ -369,10 +369,10 @@ namespace Dataweb.NShape.Designer
 
         private void SCADAConnector_SCADAReadEvent(string status)
         {
-            if (busy2) return;
+            if (busy) return;
             Thread thread = new Thread(new ParameterizedThreadStart((t) =>
             {
-                busy2 = true;
+                busy = true;
                 try
                 {
                     ReadSCADA.executereadscada(SCADAConnector, this.cachedRepository1.GetDiagrams(), project, SCADAModularTag);
@@ -391,7 +391,7 @@ namespace Dataweb.NShape.Designer
                 {
                     Console.WriteLine(ex.Message);
                 }
-                busy2 = false;
+                busy = false;
             }));
             thread.Start();
         }
@@ -543,8 +543,7 @@ namespace Dataweb.NShape.Designer
                 frmenter.ShowDialog();
                 if (frmenter.DialogResult == DialogResult.OK)
                 {
-                    bool result = false;
-                    result = SCADAConnector.AuthenticateUser(frmenter.txtUsername.Text, frmenter.txtPassword.Text);
+                    bool result = SCADAConnector.AuthenticateUser(frmenter.txtUsername.Text, frmenter.txtPassword.Text);
                     if (result)
                     {
                         lblCurrentUser.Text = frmenter.txtUsername.Text;

@@ -471,10 +471,8 @@ namespace Dataweb.NShape.Designer
                             bool confirm = BririVex.SCADAConnector.tempserverform.AuthenticateCloudUser();
                             if (!confirm)
                                 return;
-                            var y = BririVex.SCADAConnector.tempserverform.getProjectSiteLastUpdateCloud();
-                            DateTime currentver = y;
-                            var x = System.IO.File.GetLastWriteTime(txtSelectedProject.Text);
-                            DateTime localver = x;
+                            DateTime currentver = BririVex.SCADAConnector.tempserverform.getProjectSiteLastUpdateCloud();
+                            DateTime localver = System.IO.File.GetLastWriteTime(txtSelectedProject.Text);
                             this.Invoke(new MethodInvoker(() =>
                             {
                                 if (currentver > localver)

@@ -143,7 +143,7 @@ public class CloudTests : IDisposable
             BririVex.SCADAConnector.tempserverform.webuser_username = "alice";
             BririVex.SCADAConnector.tempserverform.webuser_password = "secret";
             BririVex.SCADAConnector.tempserverform.SiteID = 7;
-            Assert.True(connector.initConnnection(2));
+            Assert.True(connector.initConnection(2));
             BririVex.SCADAConnector.tempserverform.ALTAVIAService.SCADA_AddSCADAAlarm(7, "Tag: Temp, Alarm H", 5);
             Assert.Equal(5, connector.getAlarmsIn().Single().Id);
 

@@ -26,7 +26,7 @@ public class ConnectorTests
             // the server runs elsewhere: its service must not wait for this thread's message loop
             Task.Run(() => server.StartWCFService()).Wait();
             bool read = false;
-            Assert.True(runtime.initConnnection(2));
+            Assert.True(runtime.initConnection(2));
             runtime.SCADAReadEvent += status => read = status == "Completed";
             Assert.True(Ui.Pump(() => read, 10000));
 

@@ -32,7 +32,7 @@ public class NShapeRuntimeTests
                 // stop the reads, let one under way finish, then close as the launcher does
                 connector.cleanup();
                 Ui.Pump(() => false, 300);
-                Ui.Pump(() => !Ui.Field<bool>(runtime, "busy2"), 10000);
+                Ui.Pump(() => !Ui.Field<bool>(runtime, "busy"), 10000);
                 runtime.Close();
                 runtime.Dispose();
             }

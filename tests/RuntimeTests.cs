@@ -84,7 +84,7 @@ public class RuntimeTests : IDisposable
 
     void Close(frmRuntime runtime)
     {
-        Ui.Pump(() => !Ui.Field<bool>(runtime, "busy2"), 10000);
+        Ui.Pump(() => !Ui.Field<bool>(runtime, "busy"), 10000);
         runtime.Close();
         runtime.Dispose();
         runtimes.Remove(runtime);
@@ -170,7 +170,7 @@ public class RuntimeTests : IDisposable
         Assert.Equal("1200 rpm", speed.Text);
         // still so after a read of the whole runtime
         string update = Label(runtime, "lblLastUpdate");
-        Assert.True(Ui.Pump(() => Label(runtime, "lblLastUpdate") != update && !Ui.Field<bool>(runtime, "busy2")));
+        Assert.True(Ui.Pump(() => Label(runtime, "lblLastUpdate") != update && !Ui.Field<bool>(runtime, "busy")));
         Assert.Equal("1200 rpm", speed.Text);
 
         foreach (frmRuntimePopUp popup in popups.ToList()) popup.Close();

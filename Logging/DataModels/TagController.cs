@@ -113,7 +113,7 @@ namespace JalbeTra.MainForm
             foreach (TagHistory hist in Histories)
             {
 				if (hist.Value=="WrongVarFormat")
-                db.TagHistories.Remove( hist as TagHistory);
+                db.TagHistories.Remove(hist);
             }
 
                 Update();
@@ -124,7 +124,7 @@ namespace JalbeTra.MainForm
 
             foreach (TagHistory hist in Histories)
             {
-                db.TagHistories.Remove(hist as TagHistory);
+                db.TagHistories.Remove(hist);
             }
 
             Update();
@@ -149,14 +149,14 @@ namespace JalbeTra.MainForm
                         Update();
                     }
 
-                    db.TagDefinitions.Attach(Tagdef as TagDefinition);
-                    db.TagDefinitions.Remove(Tagdef as TagDefinition);
+                    db.TagDefinitions.Attach(Tagdef);
+                    db.TagDefinitions.Remove(Tagdef);
 
                     Update();
                 }
 
-                db.PLCDefinitions.Attach(PLCs[i] as PLCDefinition);
-                db.PLCDefinitions.Remove(PLCs[i] as PLCDefinition);
+                db.PLCDefinitions.Attach(PLCs[i]);
+                db.PLCDefinitions.Remove(PLCs[i]);
                 Update();
             }
 
@@ -164,7 +164,7 @@ namespace JalbeTra.MainForm
 
             foreach (SiteSecurity s in SS)
             {
-                db.SiteSecurities.Remove(s as SiteSecurity);
+                db.SiteSecurities.Remove(s);
             }
 
             Update();
@@ -321,10 +321,10 @@ namespace JalbeTra.MainForm
         public void updateCloudSecurity(string username, string password, int SiteID, string WritePassword)
         {
             List<CloudInfo> list = new List<CloudInfo>();
-            list = (from koko in db.CloudInfoes select koko).ToList();
+            list = (from info in db.CloudInfoes select info).ToList();
             foreach (CloudInfo c in list)
             {
-                db.CloudInfoes.Remove(c as CloudInfo);
+                db.CloudInfoes.Remove(c);
             }
 
             Update();
@@ -345,7 +345,7 @@ namespace JalbeTra.MainForm
 
             try
             {
-                 list = (from koko in db.CloudInfoes select koko).SingleOrDefault();
+                 list = (from info in db.CloudInfoes select info).SingleOrDefault();
             }
             catch
             {
@@ -363,7 +363,7 @@ namespace JalbeTra.MainForm
             List<TagHistory> result = new List<TagHistory>();
             try
             {
-                result = (from koko in db.TagHistories where koko.Synced == false select koko).ToList();
+                result = (from hist in db.TagHistories where hist.Synced == false select hist).ToList();
             }
             catch { }
 
@@ -376,7 +376,7 @@ namespace JalbeTra.MainForm
             List<TagDefinition> result = new List<TagDefinition>();
             try
             {
-                result = (from koko in db.TagDefinitions select koko).ToList();
+                result = (from tag in db.TagDefinitions select tag).ToList();
             }
             catch { }
 
@@ -388,7 +388,7 @@ namespace JalbeTra.MainForm
         public int getNotSyncedTagHistoryCount()
         {
             List<TagHistory> list = new List<TagHistory>(); ;
-            list = (from koko in db.TagHistories where koko.Synced == false select koko).ToList();
+            list = (from hist in db.TagHistories where hist.Synced == false select hist).ToList();
             return list.Count();
         }
 
@@ -397,7 +397,7 @@ namespace JalbeTra.MainForm
             List<SiteSecurity> result = new List<SiteSecurity>();
             try
             {
-                result = (from koko in db.SiteSecurities select koko).ToList();
+                result = (from user in db.SiteSecurities select user).ToList();
             }
             catch { }
 
@@ -435,7 +435,7 @@ namespace JalbeTra.MainForm
             try
             {
 
-                list = (from koko in db.SiteSecurities where koko.Username == Username && koko.Password == Password select koko).ToList();
+                list = (from user in db.SiteSecurities where user.Username == Username && user.Password == Password select user).ToList();
 
 
                 if (list.Count() > 0)
@@ -456,15 +456,15 @@ namespace JalbeTra.MainForm
         {
             try
             {
-                TagAlarm TAtrt = new TagAlarm();
-                        TAtrt.TagID = TagID;
-                        TAtrt.InTime = System.DateTime.Now;
+                TagAlarm alarm = new TagAlarm();
+                        alarm.TagID = TagID;
+                        alarm.InTime = System.DateTime.Now;
 
-                        TAtrt.Status = Status;
-                        TAtrt.AlarmText = AlarmText;
-                        db.TagAlarms.Add(TAtrt);
+                        alarm.Status = Status;
+                        alarm.AlarmText = AlarmText;
+                        db.TagAlarms.Add(alarm);
                         Update();
-                        return TAtrt.Id;
+                        return alarm.Id;
             
             }
             catch { }
@@ -500,7 +500,7 @@ namespace JalbeTra.MainForm
             List<TagAlarm> list = new List<TagAlarm>();
             try
             {
-                list = (from koko in db.TagAlarms where koko.Status.Contains("IN:") && koko.AckTime ==null  orderby koko.InTime descending select koko).ToList();
+                list = (from alarm in db.TagAlarms where alarm.Status.Contains("IN:") && alarm.AckTime ==null  orderby alarm.InTime descending select alarm).ToList();
 
                 if (list.Count > 0)
                 {
@@ -521,7 +521,7 @@ namespace JalbeTra.MainForm
             TagAlarm list=null;
             try
             {
-                 list = (from koko in db.TagAlarms where koko.TagID == TagID && koko.Status == Status orderby koko.InTime descending select koko).FirstOrDefault();
+                 list = (from alarm in db.TagAlarms where alarm.TagID == TagID && alarm.Status == Status orderby alarm.InTime descending select alarm).FirstOrDefault();
 
                 
                     
@@ -540,7 +540,7 @@ namespace JalbeTra.MainForm
             TagAlarm list;
             try
             {
-                list = (from koko in db.TagAlarms  where koko.Id == AlarmID   select koko).SingleOrDefault();
+                list = (from alarm in db.TagAlarms  where alarm.Id == AlarmID   select alarm).SingleOrDefault();
 
 
 
@@ -599,7 +599,7 @@ namespace JalbeTra.MainForm
             List<TagAlarm> list = new List<TagAlarm>();
             try
             {
-                list = (from koko in db.TagAlarms orderby koko.InTime descending  select koko).ToList();
+                list = (from alarm in db.TagAlarms orderby alarm.InTime descending  select alarm).ToList();
 
                 if (list.Count > 0)
                 {

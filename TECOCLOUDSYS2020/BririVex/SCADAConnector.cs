@@ -108,7 +108,7 @@ namespace BririVex
         /// </summary>
         /// <param name="type">type of the server window made when none exists (2 - Initialize)</param>
         /// <returns>false when the cloud user cannot be signed in</returns>
-        public bool initConnnection(int type)
+        public bool initConnection(int type)
         {
             if (tempserverform == null) tempserverform = new Main_PLC_Monitoring_Form(type);
             if (ConnectionType == "Cloud" && !tempserverform.AuthenticateCloudUser()) return false;
