@@ -1,4 +1,4 @@
-// Test helpers: answer the program's own message boxes and dialogs, pump the UI thread, and give a fresh database.
+// Test helpers: answer the program's own message boxes and dialogs and pump the UI thread.
 using System;
 using System.Collections.Generic;
 using System.Linq;
