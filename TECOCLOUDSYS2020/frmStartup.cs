@@ -375,8 +375,6 @@ namespace Dataweb.NShape.Designer
                 if (rdRemoteServer.Checked)
                 {
                     SCADAConnector = new BririVex.SCADAConnector("Remote");
-                    string remoteServerAddress = "http://" + txtRemoteServerAddress.Text + ":9955/WCFService";
-                    SCADAConnector.WCFServerAddress = remoteServerAddress;
                 }
                 SCADAConnector.ServerFormClosedEvent += SCADAConnector_ServerFormClosedEvent;
             }
@@ -388,6 +386,11 @@ namespace Dataweb.NShape.Designer
                     SCADAConnector.ConnectionType = "Local";
                 if (rdRemoteServer.Checked)
                     SCADAConnector.ConnectionType = "Remote";
+            }
+            if (rdRemoteServer.Checked)
+            {
+                string remoteServerAddress = "http://" + txtRemoteServerAddress.Text + ":9955/WCFService";
+                SCADAConnector.WCFServerAddress = remoteServerAddress;
             }
         }
 

@@ -42,4 +42,26 @@ public class StartupTests
         Assert.Equal("scada-host", address);
         Assert.True(remote);
     }
+
+    [Fact]
+    public void SwitchedToRemoteServerRuntimeConnectsToTypedAddress()
+    {
+        File.WriteAllLines(Path.Combine(Application.StartupPath, "ConfigFile.txt"),
+            new[] { "/plant/Plant.nspj", "False", "LocalServer", "", "", "", "" });
+        string address = null;
+        using (Ui.When<frmStartup>(f =>
+        {
+            // the connector is made in the config's mode as soon as the launcher shows its project
+            Ui.Pump(() => Ui.Field<BririVex.SCADAConnector>(f, "SCADAConnector") != null);
+            Ui.Field<RadioButton>(f, "rdRemoteServer").Checked = true;
+            Ui.Field<TextBox>(f, "txtRemoteServerAddress").Text = "localhost";
+            Ui.Call(f, "initSCADAConnection"); // as Start Runtime does
+            address = Ui.Field<BririVex.SCADAConnector>(f, "SCADAConnector").WCFServerAddress;
+            f.Close();
+        }))
+        {
+            typeof(frmStartup).Assembly.EntryPoint.Invoke(null, null);
+        }
+        Assert.Equal("http://localhost:9955/WCFService", address);
+    }
 }
