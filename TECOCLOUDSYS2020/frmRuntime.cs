@@ -148,7 +148,8 @@ namespace Dataweb.NShape.Designer
             {
                 System.Windows.Forms.MessageBox.Show("Error reading config file: " + err.Message);
             }
-            ConfigFileStreamReader.Close();
+            if (ConfigFileStreamReader != null)
+                ConfigFileStreamReader.Close();
         }
 
         private void writeConfig()
@@ -238,11 +239,11 @@ namespace Dataweb.NShape.Designer
             XmlStore _xmlstore, string Diagram, BririVex.SCADAConnector _SCADAConnector,
             string ModularTag)
         {
+            this.xmlStore1 = _xmlstore;
             initpopup();
             SCADAModularTag = ModularTag;
             SCADAConnector = _SCADAConnector;
             this.Text = "Popup: " + Diagram;
-            this.xmlStore1 = _xmlstore;
             this.project = _Project;
             this.diagramSetController1 = new Dataweb.NShape.Controllers.DiagramSetController(project);
             this.display1.DiagramSetController = diagramSetController1;
@@ -251,11 +252,12 @@ namespace Dataweb.NShape.Designer
             display1.Height = display1.Diagram.Height + 50;
             this.Width = display1.Diagram.Width + 150;
             this.Height = display1.Diagram.Height + 200;
-            display1.Location.Offset(0, -150);
+            display1.Location = new System.Drawing.Point(display1.Location.X, display1.Location.Y - 150);
             this.Refresh();
             isPopUp = true;
             this.Focus();
             SCADAConnector.SCADAReadEvent += SCADAConnector_SCADAReadEvent;
+            this.FormClosed += (sender, e) => SCADAConnector.SCADAReadEvent -= SCADAConnector_SCADAReadEvent;
         }
         public void LoadRuntime(bool showserverform)
         {
@@ -298,13 +300,14 @@ namespace Dataweb.NShape.Designer
             {
                 sfDataGrid_Alarms.DataSource = alarms;
             }));
+            lock (alarmwindows) // the read and the acknowledging threads both come here
             if (alarms.Count > 0 && rotationtimer.Enabled)
             {
                 foreach (JalbeTra.MainForm.TagAlarm alarm in alarms)
                 {
                     bool showalarm = false;
                     //check if the alarm has already been called
-                    foreach (frmAlarmWindow alarmwindow in alarmwindows)
+                    foreach (frmAlarmWindow alarmwindow in alarmwindows.ToArray())
                     {
                         if (alarmwindow.TagID == alarm.Id)
                         {
@@ -370,9 +373,9 @@ namespace Dataweb.NShape.Designer
         private void SCADAConnector_SCADAReadEvent(string status)
         {
             if (busy) return;
+            busy = true;
             Thread thread = new Thread(new ParameterizedThreadStart((t) =>
             {
-                busy = true;
                 try
                 {
                     ReadSCADA.executereadscada(SCADAConnector, this.cachedRepository1.GetDiagrams(), project, SCADAModularTag);
@@ -382,7 +385,7 @@ namespace Dataweb.NShape.Designer
                         lblLastUpdate.Text = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     }));
                     //for each of the popups
-                    foreach (frmRuntimePopUp popup in popuplist)
+                    foreach (frmRuntimePopUp popup in popuplist.ToArray())
                     {
                         popup.ExecuteReadScada();
                     }
@@ -601,7 +604,7 @@ namespace Dataweb.NShape.Designer
                         }
                         catch (Exception ex)
                         {
-                            Console.WriteLine(ex.Message);
+                            MessageBox.Show("Unable to acknowledge the alarm: " + ex.Message);
                         }
 
                     }));

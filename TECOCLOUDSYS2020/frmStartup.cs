@@ -95,6 +95,10 @@ namespace Dataweb.NShape.Designer
             {
                 MessageBox.Show("Error writing config file: " + e.Message);
             }
+            finally
+            {
+                fs.Close();
+            }
             
 
         }
@@ -136,7 +140,10 @@ namespace Dataweb.NShape.Designer
             {
                 MessageBox.Show("Error reading config file: " + e.Message);
             }
-            ConfigFileStreamReader.Close();
+            finally
+            {
+                ConfigFileStreamReader.Close();
+            }
         }
 
         /// <summary>

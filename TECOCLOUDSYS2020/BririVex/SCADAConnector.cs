@@ -184,8 +184,8 @@ namespace BririVex
 
         public void showchartform(TagDefinition def, List<TagHistory> list, string function, int hours)
         {
-            frmChart chart = new frmChart(def, list, function, hours);
-            chart.ShowDialog();
+            using (frmChart chart = new frmChart(def, list, function, hours))
+                chart.ShowDialog();
         }
 
         #region Cloud
