@@ -64,7 +64,9 @@ namespace JalbeTra.MainForm
 
                         //push alarms to cloud...
                         var pushedalarms = new System.Collections.Generic.List<JalbeTra.MainForm.ALTAVIAWebService.SCADA_SITE_ALARMS>();
-                        foreach (var alarm in cloudalarms)
+                        JalbeTra.MainForm.ALTAVIAWebService.SCADA_SITE_ALARMS[] alarms;
+                        lock (cloudalarms) alarms = cloudalarms.ToArray();
+                        foreach (var alarm in alarms)
                         {
                             try
                             {
@@ -89,7 +91,9 @@ namespace JalbeTra.MainForm
 
                         //fix the alams that have gone in the cloud...
                         var pushedalarmsgone = new System.Collections.Generic.List<int>();
-                        foreach (var alarmid in this.cloudalarmsgone)
+                        int[] alarmsgone;
+                        lock (cloudalarmsgone) alarmsgone = cloudalarmsgone.ToArray();
+                        foreach (var alarmid in alarmsgone)
                         {
                             try
                             {
@@ -262,7 +266,9 @@ namespace JalbeTra.MainForm
             prompt.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             prompt.Text = "Enter Write Password";
             prompt.ShowDialog(this);
-            return txtPassword.Text;
+            string password = txtPassword.Text;
+            prompt.Dispose();
+            return password;
         }
 
         private void sfDataGrid_PLCs_AddNewRowInitiating(object sender, Syncfusion.WinForms.DataGrid.Events.AddNewRowInitiatingEventArgs e)

@@ -37,12 +37,12 @@ namespace JalbeTra.MainForm
             else
             {
                 if (busy) return;
+                busy = true;
 
                 System.Threading.Thread ThreadData = new System.Threading.Thread(delegate (object t)
                 {
                     
 
-                    busy = true;
                     try
                     {
                         bool forcesync = false;
@@ -489,13 +489,13 @@ namespace JalbeTra.MainForm
             cloudalarm.SiteID = SiteID;
             cloudalarm.Alarm_Text = AlarmText;
 
-            cloudalarms.Add(cloudalarm);
+            lock (cloudalarms) cloudalarms.Add(cloudalarm);
 
         }
 
         private void AlarmGone(int AlarmID)
         {
-            cloudalarmsgone.Add(AlarmID);
+            lock (cloudalarmsgone) cloudalarmsgone.Add(AlarmID);
         }
 
         private void AlarmAcked(int AlarmID)
@@ -537,7 +537,7 @@ namespace JalbeTra.MainForm
             
             if (forcesync)
                 isforcesync = true;
-            if (rtval != "")
+            if (!"".Equals(rtval))
             {
                 tgthread.InsertHistory(Def.Id, rtval, isforcesync);
                 Def.TagCurrentValue = rtval.ToString();
@@ -858,6 +858,7 @@ namespace JalbeTra.MainForm
         private object readSNMP(PLCDefinition PLC, TagDefinition Def)
         {
             object val = "";
+            UdpTarget target = null;
 
             try
             {
@@ -874,7 +875,7 @@ namespace JalbeTra.MainForm
 
                 IpAddress agent = new IpAddress(agentaddress);
 
-                UdpTarget target = new UdpTarget((IPAddress)agent, 161, 2000, 1);
+                target = new UdpTarget((IPAddress)agent, 161, 2000, 1);
 
                 // Pdu class used for all requests
                 Pdu pdu = new Pdu(PduType.Get);
@@ -963,12 +964,14 @@ namespace JalbeTra.MainForm
                         Console.WriteLine("No response received from SNMP agent.");
                     }
                 }
-
-
-                target.Close();
             }
             catch
             { }
+            finally
+            {
+                if (target != null)
+                    target.Close();
+            }
 
             return val;
         }
@@ -1159,7 +1162,7 @@ namespace JalbeTra.MainForm
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Please select a tag");
+                MessageBox.Show(sfDataGrid_TagDefinition.SelectedItem == null ? "Please select a tag" : ex.Message);
             }
         }
 

@@ -191,7 +191,7 @@ namespace JalbeTra.MainForm
         public bool checkSQLInstalled()
         {
             Microsoft.Win32.RegistryKey key;
-            key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\MICROSOFT\\Microsoft SQL Server");
+            key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\MICROSOFT\\Microsoft SQL Server");
             if (key != null)
             {
                 return true;
@@ -721,6 +721,8 @@ namespace JalbeTra.MainForm
         /// </summary>
         private void PrepareLogFile()
         {
+            if (LogFileStreamWriter != null)
+                LogFileStreamWriter.Close();
             FileStream logFileStream = new FileStream("LogFile.txt", FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
             LogFileStreamWriter = new StreamWriter(logFileStream);
         }
