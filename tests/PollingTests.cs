@@ -145,18 +145,24 @@ public class PollingTests
         }
     }
 
-    [Fact]
-    public void SnmpTagReadsSysNameFromAgent()
+    /// <summary>snmpd serves only "public": for "nope" it stays silent, and the pass must end after the
+    /// timeout and retry although the collector keeps interrupting the wait.</summary>
+    [Theory]
+    [InlineData("public", true)]
+    [InlineData("nope", false)]
+    public void SnmpTagReadsSysNameFromAgent(string community, bool answers)
     {
         Main_PLC_Monitoring_Form form = Server();
+        System.Threading.Timer collector = new System.Threading.Timer(_ => GC.Collect(), null, 0, 500);
         try
         {
-            AddTag("public:localhost:V2", "SNMP", "Name", "1.3.6.1.2.1.1.5.0", "TEXT");
+            AddTag(community + ":localhost:V2", "SNMP", "Name", "1.3.6.1.2.1.1.5.0", "TEXT");
             Poll(form);
-            Assert.Equal(Dns.GetHostName(), Value("Name"));
+            Assert.Equal(answers ? Dns.GetHostName() : null, Value("Name"));
         }
         finally
         {
+            collector.Dispose();
             form.Close();
         }
     }

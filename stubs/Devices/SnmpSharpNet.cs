@@ -2,6 +2,7 @@
 // user-based security engine that this stand-in does not have: asking for it throws NotSupportedException.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -158,14 +159,18 @@ namespace SnmpSharpNet
             byte[] message = Ber.Tlv(0x30, Ber.Concat(Ber.Integer((int)param.Version),
                 Ber.Tlv(0x04, param.Community.ToArray()), Ber.Tlv((byte)pdu.Type, body)));
 
-            udp.Client.ReceiveTimeout = timeout;
             for (int attempt = 0; attempt <= retry; attempt++)
             {
                 udp.Send(message, message.Length, agent);
+                Stopwatch waited = Stopwatch.StartNew();
                 try
                 {
-                    while (true)
+                    // Poll, not a receive timeout: the runtime interrupts and restarts a blocked receive with its
+                    // full timeout, so each wait is given only what is left.
+                    while (waited.ElapsedMilliseconds < timeout)
                     {
+                        if (!udp.Client.Poll((int)(timeout - waited.ElapsedMilliseconds) * 1000, SelectMode.SelectRead))
+                            continue;
                         IPEndPoint from = null;
                         SnmpPacket answer = Parse(udp.Receive(ref from), param.Version);
                         if (answer != null && answer.Pdu.RequestId == requestId)
