@@ -167,9 +167,9 @@ namespace SnmpSharpNet
                 {
                     // Poll, not a receive timeout: the runtime interrupts and restarts a blocked receive with its
                     // full timeout, so each wait is given only what is left.
-                    while (waited.ElapsedMilliseconds < timeout)
+                    for (long left; (left = timeout - waited.ElapsedMilliseconds) > 0; )
                     {
-                        if (!udp.Client.Poll((int)(timeout - waited.ElapsedMilliseconds) * 1000, SelectMode.SelectRead))
+                        if (!udp.Client.Poll((int)left * 1000, SelectMode.SelectRead))
                             continue;
                         IPEndPoint from = null;
                         SnmpPacket answer = Parse(udp.Receive(ref from), param.Version);
@@ -179,7 +179,7 @@ namespace SnmpSharpNet
                 }
                 catch (SocketException)
                 {
-                    // timed out: try again
+                    // the receive failed: try again
                 }
             }
             return null;
